@@ -1,0 +1,502 @@
+using System;
+using System.Data.SqlClient;
+using System.Data;
+using InsERT;
+using elmeTia;
+using valvaNo;
+using renbeRen.Rozliczenia.DS_RozliczenieTableAdapters;
+
+namespace renbeRen.Rozliczenia
+{
+    /// <summary>
+    /// One deferred-cost settlement with its posting lines and monthly schedule, loaded and saved
+    /// as a whole.
+    /// </summary>
+    class Cl_Rozliczenie
+    {
+        #region Pola globalne
+
+        int vrcRoId;
+        string vrcSymbol;
+        string vrcNazwa;
+        string vrcOpis;
+        string vrcDokument;
+        DateTime vrcDataZakupu;
+        decimal vrcKwotaDokumentu;
+        DateTime vrcDataRozpoczecia;
+        DateTime vrcDataZakonczenia;
+        decimal vrcKwota;
+        decimal vrcKwotaJednostkowa;
+        decimal vrcIloscMiesiecy;
+        decimal vrcIloscOkresow;
+        RozliczenieZaokraglenie vrcZaokraglenie;
+        int vrcRejestrId;
+        int vrcKategoriaId;
+        RozliczenieStatus vrcStatus;
+
+        DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzDataTable vrcHarmonogramDT;
+        DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzDataTable vrcPozycjeDT;
+
+        #endregion
+
+        #region Konstruktory
+
+        public Cl_Rozliczenie()
+        {
+            vrcRoId = 0;
+            vrcSymbol = "";
+            vrcNazwa = "";
+            vrcOpis = "";
+            vrcDokument = "";
+            vrcDataZakupu = new DateTime();
+            vrcKwotaDokumentu = 0;
+            vrcDataRozpoczecia = new DateTime();
+            vrcDataZakonczenia = new DateTime();
+            vrcKwota = 0;
+            vrcKwotaJednostkowa = 0;
+            vrcIloscMiesiecy = 0;
+            vrcIloscOkresow = 0;
+            vrcZaokraglenie = RozliczenieZaokraglenie.BezZaokroglenia;
+            vrcRejestrId = 0;
+            vrcKategoriaId = 0;
+            vrcStatus = RozliczenieStatus.Niezatwierdzone;
+            vrcHarmonogramDT = new DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzDataTable();
+            vrcPozycjeDT = new DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzDataTable();
+        }
+
+        /// <summary>
+        /// An id of 0 or less gives an empty new settlement and nothing is read from the database;
+        /// a positive id loads the stored one.
+        /// </summary>
+        public Cl_Rozliczenie(int vrpRoId)
+        {
+            vrcRoId = vrpRoId;
+            vrcSymbol = "";
+            vrcNazwa = "";
+            vrcOpis = "";
+            vrcDokument = "";
+            vrcDataZakupu = new DateTime();
+            vrcKwotaDokumentu = 0;
+            vrcDataRozpoczecia = new DateTime();
+            vrcDataZakonczenia = new DateTime();
+            vrcKwota = 0;
+            vrcKwotaJednostkowa = 0;
+            vrcIloscMiesiecy = 0;
+            vrcIloscOkresow = 0;
+            vrcZaokraglenie = RozliczenieZaokraglenie.BezZaokroglenia;
+            vrcRejestrId = 0;
+            vrcKategoriaId = 0;
+            vrcStatus = RozliczenieStatus.Niezatwierdzone;
+            vrcHarmonogramDT = new DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzDataTable();
+            vrcPozycjeDT = new DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzDataTable();
+
+            if (vrcRoId > 0)
+            {
+                Wypelnij();
+            }
+        }
+
+        #endregion
+
+        #region Metody
+
+        /// <summary>
+        /// Loads the header, then the schedule and the posting lines, all for vrcRoId, using the
+        /// shared connection string.
+        /// </summary>
+        void Wypelnij()
+        {
+            DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable vlDT = new DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable();
+            zzs_rmk_RozliczeniePobierzTableAdapter VLAdapter = new zzs_rmk_RozliczeniePobierzTableAdapter();
+            VLAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+
+            // The two date arguments are passed as the same far-future date alongside the id. What
+            // the procedure does with them is not shown here.
+            VLAdapter.Fill(
+                vlDT,
+                vrcRoId,
+                new DateTime(2100, 1, 1).Date,
+                new DateTime(2100, 1, 1).Date);
+
+            // The fields are filled only when exactly one row with the requested id comes back. In
+            // any other case they keep the constructor defaults and the lines and schedule are not
+            // loaded.
+            if (vlDT.Count == 1 && vlDT[0].ro_id == vrcRoId)
+            {
+                vrcSymbol = vlDT[0].ro_symbol;
+                vrcNazwa = vlDT[0].ro_nazwa;
+                vrcOpis = vlDT[0].ro_opis;
+                vrcDokument = vlDT[0].ro_dokument;
+                vrcDataZakupu = vlDT[0].ro_datazakupu;
+                vrcKwotaDokumentu = vlDT[0].ro_kwotadok;
+                vrcDataRozpoczecia = vlDT[0].ro_datarozp;
+                vrcDataZakonczenia = vlDT[0].ro_datazak;
+                vrcKwota = vlDT[0].ro_kwota;
+                vrcKwotaJednostkowa = vlDT[0].ro_kwotajedn;
+                vrcIloscMiesiecy = vlDT[0].ro_ilmies;
+                vrcIloscOkresow = vlDT[0].ro_ilokres;
+                vrcZaokraglenie = (RozliczenieZaokraglenie)vlDT[0].ro_zaokro;
+                vrcRejestrId = vlDT[0].ro_rks_id;
+                vrcKategoriaId = vlDT[0].ro_kat_id;
+                vrcStatus = (RozliczenieStatus)vlDT[0].ro_statusid;
+
+                DS_RozliczenieTableAdapters.zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter HAdapter = new zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter();
+                HAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+
+                // A first argument of 0 together with the settlement id loads the schedule entries
+                // of this settlement only.
+                HAdapter.Fill(
+                    vrcHarmonogramDT,
+                    0,
+                    vrcRoId,
+                    0,
+                    new DateTime(2100, 1, 1).Date,
+                    new DateTime(2100, 1, 1).Date,
+                    new DateTime(2100, 1, 1).Date,
+                    new DateTime(2100, 1, 1).Date);
+
+                DS_RozliczenieTableAdapters.zzs_rmk_RozliczeniePozycjaPobierzTableAdapter PAdapter = new zzs_rmk_RozliczeniePozycjaPobierzTableAdapter();
+                PAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+
+                PAdapter.Fill(
+                    vrcPozycjeDT,
+                    0,
+                    vrcRoId);
+                
+            }
+        }
+
+        public int Zapisz()
+        {
+            return Zapisz(false);
+        }
+
+        public int Usun()
+        {
+            return Zapisz(true);
+        }
+
+        /// <summary>
+        /// Saves or deletes the settlement header, its posting lines and its schedule in one
+        /// transaction on a single connection. vrpUsun true deletes everything, while per-row flags
+        /// delete single lines or schedule entries.
+        /// </summary>
+        int Zapisz(Boolean vrpUsun)
+        {
+            SqlConnection vlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
+            SqlCommand vlPolecenie = vlPolaczenie.CreateCommand();
+            SqlTransaction vlTransakcja = null;
+
+            vlPolecenie.CommandText = @"zzs_rmk_RozliczenieZapisz";
+            vlPolecenie.CommandType = CommandType.StoredProcedure;
+
+            vlPolecenie.Parameters.Add("@ro_id", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@ro_symbol", SqlDbType.VarChar, 50);
+            vlPolecenie.Parameters.Add("@ro_nazwa", SqlDbType.VarChar, 100);
+            vlPolecenie.Parameters.Add("@ro_opis", SqlDbType.VarChar, 250);
+            vlPolecenie.Parameters.Add("@ro_dokument", SqlDbType.VarChar, 50);
+            vlPolecenie.Parameters.Add("@ro_datazakupu", SqlDbType.DateTime);
+            vlPolecenie.Parameters.Add("@ro_kwotadok", SqlDbType.Money);
+            vlPolecenie.Parameters.Add("@ro_datarozp", SqlDbType.DateTime);
+            vlPolecenie.Parameters.Add("@ro_datazak", SqlDbType.DateTime);
+            vlPolecenie.Parameters.Add("@ro_kwota", SqlDbType.Money);
+            vlPolecenie.Parameters.Add("@ro_kwotajedn", SqlDbType.Money);
+            vlPolecenie.Parameters.Add("@ro_ilmies", SqlDbType.Money);
+            vlPolecenie.Parameters.Add("@ro_ilokres", SqlDbType.Money);
+            vlPolecenie.Parameters.Add("@ro_zaokro", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@ro_rks_id", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@ro_kat_id", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@ro_statusid", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+            vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+            vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+            vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+
+            try
+            {
+                vlPolecenie.Parameters["@ro_id"].Direction = ParameterDirection.InputOutput;
+                vlPolecenie.Parameters["@ro_id"].Value = vrcRoId;
+                vlPolecenie.Parameters["@ro_symbol"].Value = vrcSymbol;
+                vlPolecenie.Parameters["@ro_nazwa"].Value = vrcNazwa;
+                vlPolecenie.Parameters["@ro_opis"].Value = vrcOpis;
+                vlPolecenie.Parameters["@ro_dokument"].Value = vrcDokument;
+                vlPolecenie.Parameters["@ro_datazakupu"].Value = vrcDataZakupu;
+                vlPolecenie.Parameters["@ro_kwotadok"].Value = vrcKwotaDokumentu;
+                vlPolecenie.Parameters["@ro_datarozp"].Value = vrcDataRozpoczecia;
+                vlPolecenie.Parameters["@ro_datazak"].Value = vrcDataZakonczenia;
+                vlPolecenie.Parameters["@ro_kwota"].Value = vrcKwota;
+                vlPolecenie.Parameters["@ro_kwotajedn"].Value = vrcKwotaJednostkowa;
+                vlPolecenie.Parameters["@ro_ilmies"].Value = vrcIloscMiesiecy;
+                vlPolecenie.Parameters["@ro_ilokres"].Value = vrcIloscOkresow;
+                vlPolecenie.Parameters["@ro_zaokro"].Value = (int)vrcZaokraglenie;
+                vlPolecenie.Parameters["@ro_rks_id"].Value = vrcRejestrId;
+                vlPolecenie.Parameters["@ro_kat_id"].Value = vrcKategoriaId;
+                vlPolecenie.Parameters["@ro_statusid"].Value = (int)vrcStatus;
+                vlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
+                vlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
+                // An id above 0 marks an existing settlement, so the procedure edits it; an id of
+                // 0 asks it to insert a new one.
+                vlPolecenie.Parameters["@edycja"].Value = vrcRoId > 0;
+                vlPolecenie.Parameters["@usun"].Value = vrpUsun;
+
+                vlPolaczenie.Open();
+                vlTransakcja = vlPolaczenie.BeginTransaction();
+                vlPolecenie.Transaction = vlTransakcja;
+
+                vlPolecenie.ExecuteNonQuery();
+                // The header procedure returns the id through the InputOutput parameter. For a new
+                // settlement this replaces 0 with the new key, and it must be read before the
+                // lines and the schedule are written.
+                vrcRoId = (int)vlPolecenie.Parameters["@ro_id"].Value;
+
+                #region Zapisywanie pozycji rozliczenia
+
+                // Clearing the parameters drops the header parameters before the posting-line
+                // procedure's own list is built on the same command.
+                vlPolecenie.Parameters.Clear();
+                vlPolecenie.CommandText = @"zzs_rmk_RozliczeniePozycjaZapisz";
+
+                vlPolecenie.Parameters.Add("@rp_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rp_ro_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rp_kwotaMa", SqlDbType.Money);
+                vlPolecenie.Parameters.Add("@rp_kwotaWn", SqlDbType.Money);
+                vlPolecenie.Parameters.Add("@rp_procentMa", SqlDbType.Money);
+                vlPolecenie.Parameters.Add("@rp_procentWn", SqlDbType.Money);
+                vlPolecenie.Parameters.Add("@rp_opis", SqlDbType.VarChar, 250);
+                vlPolecenie.Parameters.Add("@rp_ko_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rp_typkonta", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rp_typrozl", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+                vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+                vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+
+                vlPolecenie.Parameters["@rp_id"].Direction = ParameterDirection.InputOutput;
+                // The settlement id is set once, after the header procedure has run, so a new
+                // settlement's lines refer to the id just handed out by the database and not to 0.
+                vlPolecenie.Parameters["@rp_ro_id"].Value = vrcRoId;
+
+                foreach(DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow VRow in vrcPozycjeDT)
+                {
+                    vlPolecenie.Parameters["@rp_id"].Value = VRow.rp_id;
+                    vlPolecenie.Parameters["@rp_kwotaMa"].Value = VRow.rp_kwotaMa;
+                    vlPolecenie.Parameters["@rp_kwotaWn"].Value = VRow.rp_kwotaWn;
+                    vlPolecenie.Parameters["@rp_procentMa"].Value = VRow.rp_procentMa;
+                    vlPolecenie.Parameters["@rp_procentWn"].Value = VRow.rp_procentWn;
+                    vlPolecenie.Parameters["@rp_opis"].Value = VRow.rp_opis;
+                    vlPolecenie.Parameters["@rp_ko_id"].Value = VRow.rp_ko_id;
+                    vlPolecenie.Parameters["@rp_typkonta"].Value = VRow.rp_typkonta;
+                    vlPolecenie.Parameters["@rp_typrozl"].Value = VRow.rp_typrozl;
+                    vlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
+                    vlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
+                    // A line id above 0 means the line already exists and is edited; 0 means a new
+                    // line is inserted and its id comes back in @rp_id.
+                    vlPolecenie.Parameters["@edycja"].Value = VRow.rp_id > 0;
+                    // Each posting line is deleted when the whole settlement is being deleted or
+                    // when the line itself carries the delete flag, so a settlement delete takes
+                    // all of its lines with it.
+                    vlPolecenie.Parameters["@usun"].Value = vrpUsun || VRow.rp_Usun;
+
+                    vlPolecenie.ExecuteNonQuery();
+                    VRow.rp_id = (int)vlPolecenie.Parameters["@rp_id"].Value;
+                }
+
+                #endregion
+
+                #region Zapisywanie harmonogramu
+
+                // The command is reused with a new procedure name, so the old parameters are
+                // cleared first. Leaving them would send the posting-line parameters to the
+                // schedule procedure.
+                vlPolecenie.Parameters.Clear();
+                vlPolecenie.CommandText = @"zzs_rmk_RozliczenieHarmonogramZapisz";
+
+                vlPolecenie.Parameters.Add("@rh_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rh_ro_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rh_statusid", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rh_kwota", SqlDbType.Money);
+                vlPolecenie.Parameters.Add("@rh_dataplanzaks", SqlDbType.DateTime);
+                vlPolecenie.Parameters.Add("@rh_datazaks", SqlDbType.DateTime);
+                vlPolecenie.Parameters.Add("@rh_uz_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@rh_uznazwa", SqlDbType.VarChar, 100);
+                vlPolecenie.Parameters.Add("@rh_nrdok", SqlDbType.VarChar, 100);
+                vlPolecenie.Parameters.Add("@rh_dok_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+                vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+                vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+                vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+
+                vlPolecenie.Parameters["@rh_id"].Direction = ParameterDirection.InputOutput;
+
+                foreach(DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow VRow in vrcHarmonogramDT)
+                {
+                    // Each schedule entry is saved through Cl_Harmonogram, which is handed this
+                    // object's open connection and command. Its work therefore runs inside the
+                    // same transaction and is rolled back together with the header and the lines.
+                    Cl_Harmonogram VKlasa = new Cl_Harmonogram(VRow.rh_id, vrcRoId, false);
+                    VKlasa.Polaczenie = vlPolaczenie;
+                    VKlasa.Polecenie = vlPolecenie;
+                    VKlasa.Status = (HarmonogramStatus)VRow.rh_statusid;
+                    VKlasa.Kwota = VRow.rh_kwota;
+                    VKlasa.DataPlan = VRow.rh_dataplanzaks;
+
+                    // Completion date, user, document number and document id can be null in the
+                    // row. They are copied only when present, and otherwise Cl_Harmonogram keeps
+                    // its own values.
+                    if (!VRow.Isrh_datazaksNull())
+                        VKlasa.DataZaks = VRow.rh_datazaks;
+                    if (!VRow.Isrh_uz_idNull())
+                        VKlasa.UzytkownikID = VRow.rh_uz_id;
+                    if (!VRow.Isrh_uznazwaNull())
+                        VKlasa.UzytkownikNazwa = VRow.rh_uznazwa;
+                    if (!VRow.Isrh_nrdokNull())
+                        VKlasa.DokumentNumer = VRow.rh_nrdok;
+                    if (!VRow.Isrh_dok_idNull())
+                        VKlasa.DokumentID = VRow.rh_dok_id;
+
+                    if (vrpUsun || VRow.rh_usun)
+                        VRow.rh_id = VKlasa.Usun();
+                    else
+                        VRow.rh_id = VKlasa.Zapisz();
+                }
+
+                #endregion
+
+                // The commit is reached only if the header, every posting line and every schedule
+                // entry were written without an exception. Any failure before it undoes all of
+                // them.
+                vlTransakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                // The transaction is null when the failure happens before BeginTransaction, for
+                // example when the connection cannot be opened, so there is nothing to roll back
+                // then.
+                if (vlTransakcja != null)
+                    vlTransakcja.Rollback();
+                // The error is reported to the user and not rethrown, so callers do not get an
+                // exception. The returned id is whatever vrcRoId held at the moment of failure.
+                Cl_Wspolna.Blad(ex.Message);
+            }
+            finally
+            {
+                if (vlPolaczenie.State == ConnectionState.Open)
+                    vlPolaczenie.Close();
+            }
+            // Returns the settlement id. For a new settlement this is 0 when the header was never
+            // saved; when a later step fails after the header ran, it may be an id whose insert
+            // has been rolled back.
+            return vrcRoId;
+        }
+
+        #endregion
+
+        #region Gettery i settery
+
+        public int RozliczenieId
+        {
+            get { return vrcRoId; }
+        }
+        public string Symbol
+        {
+            get { return vrcSymbol; }
+            set { vrcSymbol = value; }
+        }
+        public string Nazwa
+        {
+            get { return vrcNazwa; }
+            set { vrcNazwa = value; }
+        }
+        public string Opis
+        {
+            get { return vrcOpis; }
+            set { vrcOpis = value; }
+        }
+        public string Dokument
+        {
+            get { return vrcDokument; }
+            set { vrcDokument = value; }
+        }
+        public DateTime DataZakupu
+        {
+            get { return vrcDataZakupu; }
+            set { vrcDataZakupu = value; }
+        }
+        public decimal KwotaDokumentu
+        {
+            get { return vrcKwotaDokumentu; }
+            set { vrcKwotaDokumentu = value; }
+        }
+        public DateTime DataRozpoczecia
+        {
+            get { return vrcDataRozpoczecia; }
+            set { vrcDataRozpoczecia = value; }
+        }
+        public DateTime DataZakonczenia
+        {
+            get { return vrcDataZakonczenia; }
+            set { vrcDataZakonczenia = value; }
+        }
+        public decimal Kwota
+        {
+            get { return vrcKwota; }
+            set { vrcKwota = value; }
+        }
+        public decimal KwotaJednostkowa
+        {
+            get { return vrcKwotaJednostkowa; }
+            set { vrcKwotaJednostkowa = value; }
+        }
+        public decimal IloscMiesiecy
+        {
+            get { return vrcIloscMiesiecy; }
+            set { vrcIloscMiesiecy = value; }
+        }
+        public decimal IloscOkresow
+        {
+            get { return vrcIloscOkresow; }
+            set { vrcIloscOkresow = value; }
+        }
+        /// <summary>
+        /// The rounding mode is exposed as int. Any int can be set, and it is cast to the enum
+        /// without a range check.
+        /// </summary>
+        public int Zaokraglenie
+        {
+            get { return (int)vrcZaokraglenie; }
+            set { vrcZaokraglenie = (RozliczenieZaokraglenie)value; }
+        }
+        public int RejestrId
+        {
+            get { return vrcRejestrId; }
+            set { vrcRejestrId = value; }
+        }
+        public int KategoriaId
+        {
+            get { return vrcKategoriaId; }
+            set { vrcKategoriaId = value; }
+        }
+        public RozliczenieStatus Status
+        {
+            get { return vrcStatus; }
+            set { vrcStatus = value; }
+        }
+
+        /// <summary>
+        /// Replacing this table changes which schedule rows the next save writes or deletes.
+        /// </summary>
+        public DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzDataTable HarmonogramDT
+        {
+            get { return vrcHarmonogramDT; }
+            set { vrcHarmonogramDT = value; }
+        }
+        public DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzDataTable PozycjeDT
+        {
+            get { return vrcPozycjeDT; }
+            set { vrcPozycjeDT = value; }
+
+        }
+
+        #endregion
+    }
+}
