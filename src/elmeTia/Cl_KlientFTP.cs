@@ -283,8 +283,8 @@ namespace elmeTia
                     klient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(klient_DownloadProgressChanged);
                     klient.Credentials = new
                         NetworkCredential(username, haslo);
-                    klient.DownloadFileAsync(url, nazwaPliku);
                     sciagniete = false;
+                    klient.DownloadFileAsync(url, nazwaPliku);
                 }
             }
             catch (Exception pobierz)
@@ -453,6 +453,7 @@ namespace elmeTia
 
         void klient_UploadFileCompleted(object sender, UploadFileCompletedEventArgs e)
         {
+            wyslane = true;
             this.OnUpCompleted(sender, e);
         }
 
@@ -468,6 +469,7 @@ namespace elmeTia
 
         void klient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            sciagniete = true;
             this.OnDCompleted(sender, e);
         }
 

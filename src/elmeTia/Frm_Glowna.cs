@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using renbeRen.Rozliczenia;
 using renbeRen.Harmonogram;
 using elmeTia.Administracja;
+using elmeTia.Licencja;
 
 namespace elmeTia
 {

@@ -3,6 +3,7 @@ using System;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using elmeTia.Administracja;
+using elmeTia.Licencja;
 
 namespace elmeTia
 {

@@ -89,6 +89,15 @@ namespace renbeRen.Rozliczenia
             btnAnuluj.Text = "Zamknij";
         }
 
+        private void Zaladuj()
+        {
+            zzs_rmk_KategoriaPobierzTableAdapter.Connection.ConnectionString =
+               zzs_rmk_RejestrPobierzTableAdapter.Connection.ConnectionString =
+               Cl_Wspolna.vrsCiagPolaczenia;
+            zzs_rmk_KategoriaPobierzTableAdapter.Fill(dS_Rozliczenie.zzs_rmk_KategoriaPobierz, 0, 0, true);
+            zzs_rmk_RejestrPobierzTableAdapter.Fill(dS_Rozliczenie.zzs_rmk_RejestrPobierz, 0, true);
+        }
+
         private void WstawDomyslne()
         {
             frdatDataOd.DateTime = frdatDataZakupu.DateTime = DateTime.Now;

@@ -1,0 +1,33 @@
+namespace elmeTia
+{
+    partial class UC_Obiekt
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // UC_Obiekt
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "UC_Obiekt";
+            this.Size = new System.Drawing.Size(640, 400);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
