@@ -23,6 +23,8 @@ namespace RMK.Tests
         /// </summary>
         public static void Przygotuj()
         {
+            // The program writes amounts as a Polish user sees them ("0,00 zł").
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
             Cl_Wspolna.vrsCiagPolaczenia = Polaczenie;
             Cl_Wspolna.vrsUzytkownikId = 1;
             Cl_Wspolna.vrsUzytkownikNazwa = "Szef";
@@ -32,6 +34,48 @@ namespace RMK.Tests
             foreach (string vrlTabela in new[] { "zzs_rmk_RozliczenieHarmonogram", "zzs_rmk_RozliczeniePozycja", "zzs_rmk_Rozliczenie",
                 "gt_DekretPozycja", "gt_Dekret", "zzs_rmk_Parametr", "zzs_rmk_Wariant" })
                 Wykonaj("delete from " + vrlTabela);
+        }
+
+        /// <summary>
+        /// Zapisuje przez Cl_Rozliczenie rozliczenie 300,00 zł w 3 miesięcznych ratach od podanej daty: pozycja
+        /// Wn 640 (udział 1 w kwocie jednostkowej) i Ma 400-2 (stała kwota 100,00).
+        /// </summary>
+        public static int ZapiszRozliczenie(string vrpSymbol, renbeRen.Rozliczenia.RozliczenieStatus vrpStatus, DateTime vrpStart)
+        {
+            renbeRen.Rozliczenia.Cl_Rozliczenie r = new renbeRen.Rozliczenia.Cl_Rozliczenie
+            {
+                Symbol = vrpSymbol, Nazwa = "Polisa " + vrpSymbol, Opis = "", Dokument = "FV " + vrpSymbol, DataZakupu = vrpStart,
+                DataRozpoczecia = vrpStart, DataZakonczenia = vrpStart.AddMonths(2), Kwota = 300, KwotaDokumentu = 300,
+                KwotaJednostkowa = 100, IloscMiesiecy = 1, IloscOkresow = 3, Zaokraglenie = 1, RejestrId = 2, KategoriaId = 1, Status = vrpStatus
+            };
+            r.PozycjeDT.Addzzs_rmk_RozliczeniePozycjaPobierzRow(Pozycja(r, 9, 1, 1, 100));
+            r.PozycjeDT.Addzzs_rmk_RozliczeniePozycjaPobierzRow(Pozycja(r, 7, 2, 0, 100));
+            for (int i = 0; i < 3; i++)
+            {
+                var h = (renbeRen.Rozliczenia.DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow)r.HarmonogramDT.NewRow();
+                h.rh_id = 0;
+                h.rh_statusid = 1;
+                h.rh_kwota = 100;
+                h.rh_dataplanzaks = vrpStart.AddMonths(i);
+                r.HarmonogramDT.Addzzs_rmk_RozliczenieHarmonogramPobierzRow(h);
+            }
+            return r.Zapisz();
+        }
+
+        static renbeRen.Rozliczenia.DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow Pozycja(renbeRen.Rozliczenia.Cl_Rozliczenie r,
+            int vrpKonto, int vrpStrona, decimal vrpUdzial, decimal vrpKwota)
+        {
+            var p = (renbeRen.Rozliczenia.DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)r.PozycjeDT.NewRow();
+            p.rp_id = 0;
+            p.rp_ko_id = vrpKonto;
+            p.rp_typkonta = vrpStrona;
+            p.rp_typrozl = vrpUdzial > 0 ? 1 : 2;
+            p.rp_procentWn = vrpStrona == 1 ? vrpUdzial : 0;
+            p.rp_procentMa = vrpStrona == 2 ? vrpUdzial : 0;
+            p.rp_kwotaWn = vrpStrona == 1 ? vrpKwota : 0;
+            p.rp_kwotaMa = vrpStrona == 2 ? vrpKwota : 0;
+            p.rp_opis = "Pozycja " + vrpKonto;
+            return p;
         }
 
         /// <summary>

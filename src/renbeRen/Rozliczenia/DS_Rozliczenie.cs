@@ -136,9 +136,6 @@ namespace renbeRen.Rozliczenia
             public int ro_statusid { get { return Pole<int>("ro_statusid"); } set { this["ro_statusid"] = value; } }
             public string rks_Nazwa { get { return Pole<string>("rks_Nazwa"); } set { this["rks_Nazwa"] = value; } }
             public string kat_Nazwa { get { return Pole<string>("kat_Nazwa"); } set { this["kat_Nazwa"] = value; } }
-
-            public bool Isrks_NazwaNull() { return IsNull("rks_Nazwa"); }
-            public bool Iskat_NazwaNull() { return IsNull("kat_Nazwa"); }
         }
 
         #endregion
@@ -177,8 +174,6 @@ namespace renbeRen.Rozliczenia
             public int rp_typrozl { get { return Pole<int>("rp_typrozl"); } set { this["rp_typrozl"] = value; } }
             public string ko_Nr { get { return Pole<string>("ko_Nr"); } set { this["ko_Nr"] = value; } }
             public bool rp_Usun { get { return Pole<bool>("rp_Usun"); } set { this["rp_Usun"] = value; } }
-
-            public bool Isrp_ro_idNull() { return IsNull("rp_ro_id"); }
         }
 
         #endregion
