@@ -270,5 +270,33 @@ namespace RMK.Tests
                 Assert.DoesNotContain("Zatwierdź", Pasek());
             }
         }
+            [Fact]
+        public void MenuProgramZmianaPodmiotuOProgramieZamknij()
+        {
+            using (Frm_Glowna f = Glowna())
+            {
+                Pokaz(f, "nbiRozliczenia");
+                Klik(f, "mmiZmienPodmiot", () =>
+                {
+                    elmeTia.Administracja.Frm_Logowanie l = Uzytkownik.Okno<elmeTia.Administracja.Frm_Logowanie>();
+                    l.Pole<LookUpEdit>("frintOperator").EditValue = 1;
+                    l.Pole<TextEdit>("frtxtHaslo").EditValue = "szef";
+                    l.Pole<Button>("btnOK").PerformClick();
+                });
+                Assert.Equal("Podmiot: Przykładowa Firma Handlowa Sp. z o.o. Użytkownik: Szef", f.Pole<BarStaticItem>("stlZalogowany").Caption);
+                string vrlWersja = null;
+                Klik(f, "mmiInformacje", () =>
+                {
+                    elmeTia.Administracja.Frm_Program o = Uzytkownik.Okno<elmeTia.Administracja.Frm_Program>();
+                    vrlWersja = o.Pole<Control>("lblProgram").Text + " " + o.Pole<Control>("lblWersja").Text;
+                    o.Pole<Button>("btnZamknij").PerformClick();
+                });
+                Assert.Equal("valvaNo - RMK Wersja: 1.0.5", vrlWersja);
+                Uzytkownik u = new Uzytkownik().Odpowiedz(DialogResult.No);
+                u.Uruchom(() => f.Pole<BarItem>("mmiZamknij").PerformClick());
+                Assert.Equal(new[] { "Na pewno zamknąć program?" }, u.Komunikaty);
+                Assert.True(f.Visible);
+            }
+        }
     }
 }
