@@ -157,8 +157,18 @@ namespace RMK.Tests
                 Assert.Equal(2, Convert.ToInt32(Srodowisko.Wykonaj("select count(*) from zzs_rmk_RozliczeniePozycja where rp_ro_id = @p0", vrlId)));
                 Klik(f, "btnZapisz");
             });
-            DodajPozycje(u, 6, 2, null, 100m).Krok(() =>
+            // The share line opens in Edytuj with its values and is edited in place: half of the unit amount.
+            u.Krok(() => Klik(Edytor, "btnPozEdytuj")).Krok(() =>
             {
+                Frm_PozycjaDodaj p = Uzytkownik.Okno<Frm_PozycjaDodaj>();
+                Assert.Equal("640", p.Pole<LookUpEdit>("frintKonto").Text);
+                Assert.Equal(1m, p.Pole<CalcEdit>("frdecProcent").Value);
+                p.Pole<CalcEdit>("frdecProcent").EditValue = 0.5m;
+                Klik(p, "btnDodaj");
+            });
+            DodajPozycje(u, 6, 2, null, 50m).Krok(() =>
+            {
+                Assert.Equal(Zl(50m), Edytor.Pole<LabelControl>("lblWn").Text);
                 Edytor.Pole<TextEdit>("frtxtNazwa").EditValue = "Polisa OC 2";
                 Klik(Edytor, "btnZapisz");
             });
@@ -166,7 +176,7 @@ namespace RMK.Tests
             Assert.StartsWith("Należy wprowadzić wszystkie wymagane dane.", u.Komunikaty.Single());
             Cl_Rozliczenie r = new Cl_Rozliczenie(vrlId);
             Assert.Equal("Polisa OC 2", r.Nazwa);
-            Assert.Equal(new[] { "640", "400-1" }, r.PozycjeDT.Select(p => p.ko_Nr));
+            Assert.Equal(new[] { "640:0,5:50", "400-1:0:50" }, r.PozycjeDT.Select(p => p.ko_Nr + ":" + (p.rp_procentWn + p.rp_procentMa).ToString("0.##") + ":" + (p.rp_kwotaWn + p.rp_kwotaMa).ToString("0.##")));
         }
 
         [Fact]
