@@ -181,7 +181,7 @@ namespace RMK.Tests
             Assert.DoesNotContain("Wykonano skrypt.", u.Komunikaty);
             XmlDocument x = new XmlDocument();
             x.Load(PlikConfig);
-            Assert.Equal(Cl_Wspolna.vrsCiagPolaczenia, x.SelectSingleNode("//add[@name='renbeRen.Properties.Settings.SzkieletConnectionString']/@connectionString").Value);
+            Assert.Equal(Cl_Wspolna.vrsCiagPolaczenia, x.SelectSingleNode("//setting[@name='SzkieletConnectionString']/value").InnerText);
             Assert.Equal("rmk_demo", new SqlConnectionStringBuilder(Cl_Wspolna.vrsCiagPolaczenia).InitialCatalog);
             Assert.Equal("False", x.SelectSingleNode("//setting[@name='Start']/value").InnerText);
             Assert.Equal("1.0.5", Convert.ToString(Srodowisko.Wykonaj(

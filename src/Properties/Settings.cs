@@ -15,7 +15,6 @@ namespace renbeRen.Properties
         }
 
         [ApplicationScopedSetting]
-        [SpecialSetting(SpecialSetting.ConnectionString)]
         [DefaultSettingValue("Data Source=127.0.0.1,1433;Initial Catalog=rmk_demo;User ID=rmk;Password=rmk")]
         public string SzkieletConnectionString
         {

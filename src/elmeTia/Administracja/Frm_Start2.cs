@@ -109,12 +109,12 @@ namespace elmeTia.Administracja
             XmlDocument vrlXml = new XmlDocument();
             vrlXml.PreserveWhitespace = true;
             vrlXml.Load(vrlPlik);
-            XmlElement vrlWpis = (XmlElement)vrlXml.SelectSingleNode("/configuration/connectionStrings/add[@name='renbeRen.Properties.Settings.SzkieletConnectionString']");
+            XmlNode vrlWpis = vrlXml.SelectSingleNode("/configuration/applicationSettings/renbeRen.Properties.Settings/setting[@name='SzkieletConnectionString']/value");
             if (vrlWpis == null)
             {
                 throw new InvalidOperationException("Plik " + vrlPlik + " nie zawiera ciągu połączenia SzkieletConnectionString.");
             }
-            vrlWpis.SetAttribute("connectionString", vrpCiag);
+            vrlWpis.InnerText = vrpCiag;
             XmlNode vrlStart = vrlXml.SelectSingleNode("/configuration/applicationSettings/renbeRen.Properties.Settings/setting[@name='Start']/value");
             // After a setup run the next start is an ordinary one; otherwise the restart would set up again.
             if (vrcStart && vrlStart != null)
