@@ -1,5 +1,3 @@
-using System.Text.RegularExpressions;
-
 namespace elmeTia.Sfera
 {
     internal partial class Cl_SferaKomunikat
@@ -19,10 +17,8 @@ namespace elmeTia.Sfera
         /// </summary>
         public string PobierzKomunikat(string vrpKod)
         {
-            // Callers pass the tail of the exception message, which may carry trailing punctuation.
-            string vrlKod = Regex.Match(vrpKod ?? string.Empty, "^0[xX][0-9A-Fa-f]+").Value.ToUpperInvariant().Replace("0X", "0x");
             string vrlKomunikat;
-            return vrcKomunikat.TryGetValue(vrlKod, out vrlKomunikat) ? vrlKomunikat : vrpKod;
+            return vrcKomunikat.TryGetValue(vrpKod, out vrlKomunikat) ? vrlKomunikat : vrpKod;
         }
     }
 }
