@@ -211,14 +211,20 @@ namespace RMK.Tests
                 f.Pole<SpinEdit>("frintIlOkre").Focus();
             }).Krok(() =>
             {
+                // Cleared, the whole amount is left to plan, and the save offers the default schedule.
                 Assert.Equal(0, Edytor.Pole<BindingSource>("zzsrmkRozliczenieHarmonogramPobierzBindingSource").Count);
-                Klik(Edytor, "btnAnuluj");
+                Assert.Equal(Zl(100m), Edytor.Pole<LabelControl>("lblPozostalaKwota").Text);
+                Edytor.Pole<SpinEdit>("frintIlOkre").EditValue = 4m;
             });
-            u.Uruchom(() => new Frm_RozliczenieDodaj().ShowDialog());
+            DodajPozycje(u, 9, 1, 1m, null);
+            DodajPozycje(u, 7, 2, null, 25m).Krok(() => Klik(Edytor, "btnZapisz"));
+            u.Uruchom(() => Assert.Equal(DialogResult.OK, new Frm_RozliczenieDodaj().ShowDialog()));
             Assert.Equal(new[] { 33.34m, 33.33m, 33.33m }, vrlPierwszy);
             Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, vrlOstatni);
             Assert.Equal(new[] { "Przeliczenie spowoduje utratę obecnego harmonogramu.\nKontynuować?",
-                "Zmiana spowoduje wyczyszczenie harmonogramu." + Environment.NewLine + "Kontynuować?" }, u.Komunikaty);
+                "Zmiana spowoduje wyczyszczenie harmonogramu." + Environment.NewLine + "Kontynuować?",
+                "Nie utworzono harmonogramu, zostanie wygenerowany domyślny." + Environment.NewLine + "Kontynuować?" }, u.Komunikaty);
+            Assert.Equal(new[] { 25m, 25m, 25m, 25m }, new Cl_Rozliczenie(ClM_Settlement.GetSettlementId("RMK/H")).HarmonogramDT.Select(h => h.rh_kwota));
         }
             [Fact]
         public void ZapisOdmawiaBrakowIPowtorzonegoSymbolu()

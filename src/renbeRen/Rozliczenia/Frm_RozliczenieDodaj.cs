@@ -304,6 +304,7 @@ namespace renbeRen.Rozliczenia
 
                 }
             }
+            UstawSumeRozliczenia();
         }
 
         private void PrzeliczHarmonogram()
