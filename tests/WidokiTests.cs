@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -211,10 +212,34 @@ namespace RMK.Tests
             }
         }
 
+        /// <summary>
+        /// Kolumny siatki listy na ekranie, w kolejności wyświetlania.
+        /// </summary>
+        static List<DataGridViewColumn> Kolumny(UC_Obiekt vrpWidok)
+        {
+            return vrpWidok.Controls.OfType<GridControl>().Single().Controls.OfType<DataGridView>().Single()
+                .Columns.Cast<DataGridViewColumn>().OrderBy(k => k.DisplayIndex).ToList();
+        }
+
+        /// <summary>
+        /// Mysz na nagłówkach siatki: wciśnięta nad jednym punktem, puszczona nad drugim (ten sam punkt to kliknięcie).
+        /// </summary>
+        static void Przeciagnij(DataGridView vrpSiatka, Point vrpOd, Point vrpDo)
+        {
+            vrpSiatka.Wywolaj("OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, vrpOd.X, vrpOd.Y, 0));
+            foreach (string m in new[] { "OnMouseMove", "OnMouseClick", "OnMouseUp" })
+                vrpSiatka.Wywolaj(m, new MouseEventArgs(MouseButtons.Left, 1, vrpDo.X, vrpDo.Y, 0));
+            Application.DoEvents();
+        }
+
         [Fact]
         public void WariantZapisanyWracaPoRestarcieIUsuniecie()
         {
             Zapisz("RMK/1", "RMK/2");
+            List<DataGridViewColumn> k = null;
+            Func<string, Rectangle> Naglowek = t => { DataGridViewColumn c = k.Single(n => n.HeaderText == t); return c.DataGridView.GetCellDisplayRectangle(c.Index, -1, false); };
+            string[] vrlKolejnosc;
+            int vrlSzerokosc;
             Action<string, string> Kreator = (vrpNazwa, vrpPrzycisk) =>
             {
                 Form d = Application.OpenForms.Cast<Form>().Last(o => o.Name == "Frm_Wariant");
@@ -223,9 +248,21 @@ namespace RMK.Tests
             };
             using (Frm_Glowna f = Glowna())
             {
-                GridView v = Lista(Pokaz(f, "nbiRozliczenia"));
-                v.Columns["ro_dokument"].Visible = false;
-                v.Columns["ro_symbol"].SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+                // Symbol clicked twice sorts descending, Dokument dragged onto Kwota takes its place, Nazwa is widened.
+                UC_Obiekt w = Pokaz(f, "nbiRozliczenia");
+                k = Kolumny(w);
+                DataGridView d = k[0].DataGridView;
+                Point p = Naglowek("Symbol").Location + new Size(10, 5);
+                Przeciagnij(d, p, p);
+                Przeciagnij(d, p, p);
+                Przeciagnij(d, Naglowek("Dokument").Location + new Size(10, 5), Naglowek("Kwota").Location + new Size(10, 5));
+                Rectangle n = Naglowek("Nazwa");
+                Przeciagnij(d, new Point(n.Right - 1, 5), new Point(n.Right + 80, 5));
+                k = Kolumny(w);
+                vrlKolejnosc = k.Select(c => c.HeaderText).ToArray();
+                vrlSzerokosc = Naglowek("Nazwa").Width;
+                Assert.Equal("Dokument", vrlKolejnosc[6]);
+                Assert.True(vrlSzerokosc > n.Width + 40);
                 Assert.Empty(Klik(f, "tbbKreatorWariantow", () => Kreator("Krótki", "btnZapisz")));
                 Assert.Equal("Wariant (Krótki)", f.Pole<BarSubItem>("frmWariantLista").Caption);
             }
@@ -237,10 +274,12 @@ namespace RMK.Tests
                 BarSubItem vrlLista = f.Pole<BarSubItem>("frmWariantLista");
                 Assert.Equal("Wariant ()", vrlLista.Caption);
                 Assert.Equal(new[] { "RMK/1", "RMK/2" }, Symbole(w));
-                Assert.True(Lista(w).Columns["ro_dokument"].Visible);
+                Assert.Equal("Dokument", Kolumny(w)[2].HeaderText);
                 vrlLista.ItemLinks.Single(l => l.Item.Caption == "Krótki").Item.PerformClick();
                 Assert.Equal(new[] { "RMK/2", "RMK/1" }, Symbole(w));
-                Assert.False(Lista(w).Columns["ro_dokument"].Visible);
+                k = Kolumny(w);
+                Assert.Equal(vrlKolejnosc, k.Select(c => c.HeaderText));
+                Assert.Equal(vrlSzerokosc, Naglowek("Nazwa").Width);
                 Assert.Equal("Wariant (Krótki)", vrlLista.Caption);
 
                 Assert.Empty(Klik(f, "tbbKreatorWariantow", () => Kreator("Krótki", "btnUsun")));

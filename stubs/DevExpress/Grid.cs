@@ -33,6 +33,7 @@ namespace DevExpress.XtraGrid
         object vrcDane;
         BaseView vrcWidok;
         bool vrcInicjalizacja;
+        int vrcNacisniety = -1;
 
         public GridControl()
         {
@@ -67,6 +68,34 @@ namespace DevExpress.XtraGrid
                 DataRowView r = vrcZrodlo[e.RowIndex] as DataRowView;
                 if (r != null && r.IsEdit) r.EndEdit();
                 v.ZglosZmiane(e.RowIndex, s.Columns[e.ColumnIndex].Tag as GridColumn);
+            };
+            // What the user does on the headers reaches the view's columns, so a saved layout holds it:
+            // a header clicked sorts by its column, a header dragged onto another takes its place
+            // (Mono's grid has no dragging of its own), and a width dragged is kept.
+            s.MouseDown += delegate (object o, MouseEventArgs e)
+            {
+                DataGridView.HitTestInfo h = s.HitTest(e.X, e.Y);
+                vrcNacisniety = h.Type == DataGridViewHitTestType.ColumnHeader ? h.ColumnIndex : -1;
+            };
+            s.ColumnHeaderMouseClick += delegate (object o, DataGridViewCellMouseEventArgs e)
+            {
+                GridView v = MainView as GridView;
+                GridColumn c = vrcNacisniety < 0 ? null : s.Columns[vrcNacisniety].Tag as GridColumn;
+                bool vrlKlik = vrcNacisniety == e.ColumnIndex;
+                vrcNacisniety = -1;
+                if (v == null || c == null || e.Button != MouseButtons.Left) return;
+                if (vrlKlik) v.SortujPo(c);
+                else { v.Przesun(c, (GridColumn)s.Columns[e.ColumnIndex].Tag); BeginInvoke((Action)Odswiez); }
+            };
+            s.ColumnWidthChanged += delegate
+            {
+                // a width dragged by the user (not one the fill gives) makes the screen widths the
+                // shares that Mono's fill divides the grid by, and the view's columns keep them
+                if (vrcNacisniety < 0) return;
+                vrcNacisniety = -1;
+                foreach (DataGridViewColumn k in s.Columns)
+                    if (k.Tag is GridColumn) ((GridColumn)k.Tag).vrcSzerokosc = (int)(k.FillWeight = k.Width);
+                s.PerformLayout();
             };
             Controls.Add(s);
             Size = new Size(400, 200);
@@ -127,6 +156,8 @@ namespace DevExpress.XtraGrid
                 k.Width = c.Width > 0 ? c.Width : 75;
                 k.FillWeight = k.Width;
                 k.ReadOnly = !c.OptionsColumn.AllowEdit;
+                k.SortMode = DataGridViewColumnSortMode.Programmatic;
+                k.HeaderCell.SortGlyphDirection = (SortOrder)c.SortOrder;
                 s.Columns.Add(k);
             }
             v.Filtruj();
@@ -173,8 +204,8 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal GridView vrcWidok;
         string vrcPole, vrcNaglowek;
-        int vrcIndeks = -1, vrcSzerokosc = 75;
-        ColumnSortOrder vrcSort;
+        internal int vrcIndeks = -1, vrcSzerokosc = 75;
+        internal ColumnSortOrder vrcSort;
 
         public string Name { get; set; }
         public string FieldName { get { return vrcPole; } set { vrcPole = value; Zmiana(); } }
@@ -364,6 +395,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn c in Columns)
                 if (c.SortOrder != ColumnSortOrder.None) l.Add(c.FieldName + (c.SortOrder == ColumnSortOrder.Descending ? " DESC" : ""));
             b.Sort = l.Count == 0 ? null : string.Join(", ", l.ToArray());
+            foreach (DataGridViewColumn k in GridControl.vrcSiatka.Columns)
+                if (k.Tag is GridColumn) k.HeaderCell.SortGlyphDirection = (SortOrder)((GridColumn)k.Tag).SortOrder;
+        }
+
+        /// <summary>A header click: sorts by this column alone, ascending first, then the other way.</summary>
+        internal void SortujPo(GridColumn c)
+        {
+            ColumnSortOrder n = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+            foreach (GridColumn k in Columns) k.vrcSort = ColumnSortOrder.None;
+            c.SortOrder = n;
+        }
+
+        /// <summary>A header dropped on another: the column takes that one's place among the shown ones.</summary>
+        internal void Przesun(GridColumn c, GridColumn na)
+        {
+            List<GridColumn> l = Widoczne();
+            int i = l.IndexOf(na);
+            l.Remove(c);
+            l.Insert(i, c);
+            for (i = 0; i < l.Count; i++) l[i].vrcIndeks = i;
         }
 
         public int RowCount { get { return Zrodlo == null ? 0 : Zrodlo.Count; } }
