@@ -85,6 +85,7 @@ namespace DevExpress.XtraGrid
                 vrcNacisniety = -1;
                 if (v == null || c == null || e.Button != MouseButtons.Left) return;
                 if (vrlKlik) v.SortujPo(c);
+                // the columns are rebuilt after Mono's grid has finished with the pressed header
                 else { v.Przesun(c, (GridColumn)s.Columns[e.ColumnIndex].Tag); BeginInvoke((Action)Odswiez); }
             };
             s.ColumnWidthChanged += delegate
