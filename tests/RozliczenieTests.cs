@@ -56,7 +56,8 @@ namespace RMK.Tests
         [Fact]
         public void BladWTrakcieZapisuWycofujeCalosc()
         {
-            Cl_Rozliczenie r = new Cl_Rozliczenie { Symbol = "RMK/B", Nazwa = "B", Opis = "", Dokument = "D", RejestrId = 2, Status = RozliczenieStatus.Niezatwierdzone };
+            Cl_Rozliczenie r = new Cl_Rozliczenie { Symbol = "RMK/B", Nazwa = "B", Opis = "", Dokument = "D", RejestrId = 2, Status = RozliczenieStatus.Niezatwierdzone,
+                DataZakupu = DateTime.Today, DataRozpoczecia = DateTime.Today, DataZakonczenia = DateTime.Today };
             DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow p = (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)r.PozycjeDT.NewRow();
             p.rp_id = 0; p.rp_ko_id = 9; p.rp_typkonta = 1; p.rp_typrozl = 2; p.rp_kwotaWn = 10; p.rp_kwotaMa = p.rp_procentWn = p.rp_procentMa = 0; p.rp_opis = "";
             r.PozycjeDT.Addzzs_rmk_RozliczeniePozycjaPobierzRow(p);
@@ -66,10 +67,19 @@ namespace RMK.Tests
             r.HarmonogramDT.Addzzs_rmk_RozliczenieHarmonogramPobierzRow(h);
 
             Uzytkownik u = new Uzytkownik();
-            u.Uruchom(() => r.Zapisz());
+            int vrlWynik = -1;
+            u.Uruchom(() => vrlWynik = r.Zapisz());
             Assert.Single(u.Komunikaty);
             Assert.Equal(0, ClM_Settlement.GetSettlementId("RMK/B"));
             Assert.Equal(0L, Convert.ToInt64(Srodowisko.Wykonaj("select count(*) from zzs_rmk_RozliczeniePozycja")));
+            // Nothing is reported as saved, and a second try with the date given stores the whole settlement.
+            Assert.Equal(new[] { 0, 0, 0 }, new[] { vrlWynik, r.RozliczenieId, p.rp_id });
+            h.rh_dataplanzaks = DateTime.Today;
+            int vrlId = 0;
+            u.Uruchom(() => vrlId = r.Zapisz());
+            Assert.Single(u.Komunikaty);
+            Assert.Equal(vrlId, ClM_Settlement.GetSettlementId("RMK/B"));
+            Assert.Equal(new[] { 1, 1 }, new[] { Ile("zzs_rmk_RozliczeniePozycja", "rp_ro_id", vrlId), Ile("zzs_rmk_RozliczenieHarmonogram", "rh_ro_id", vrlId) });
         }
 
         [Fact]
@@ -99,6 +109,13 @@ namespace RMK.Tests
             // Settled within the last 7 days.
             a.Fill(vrlRaty, 0, 0, (int)HarmonogramStatus.Rozliczone, Brak, Brak, vrlDzis.AddDays(-7), Brak);
             Assert.Equal(new[] { "RMK 1/2026" }, vrlRaty.Select(w => w.rh_nrdok));
+
+            // An instalment with a document but no user, and one with a user but no document, load and save back as stored.
+            Assert.Equal("RMK 1/2026", new Cl_Harmonogram(vrlRata.HarmonogramID, true).DokumentNumer);
+            Cl_Harmonogram vrlUzytkownika = new Cl_Harmonogram(0, vrlStare, false) { Kwota = 1, DataPlan = vrlDzis, UzytkownikID = 1, UzytkownikNazwa = "Szef" };
+            vrlUzytkownika.Zapisz();
+            new Cl_Harmonogram(vrlUzytkownika.HarmonogramID, true).Zapisz();
+            Assert.Equal("Szef", new Cl_Harmonogram(vrlUzytkownika.HarmonogramID, true).UzytkownikNazwa);
         }
     }
 }

@@ -117,10 +117,7 @@ namespace renbeRen.Rozliczenia
                     vrcDataPlan = vrlHarmonogramDT[0].rh_dataplanzaks ;
                     if (!vrlHarmonogramDT[0].Isrh_datazaksNull()) { vrcDataZaks = vrlHarmonogramDT[0].rh_datazaks; }
                     if (!vrlHarmonogramDT[0].Isrh_dok_idNull()) { vrcDokumentID = vrlHarmonogramDT[0].rh_dok_id ; }
-                    // The document number, and the user name further down, are read only when the
-                    // document id is not NULL, so a stored number or name without a document id is
-                    // not loaded.
-                    if (!vrlHarmonogramDT[0].Isrh_dok_idNull()) { vrcDokumentNumer = vrlHarmonogramDT[0].rh_nrdok ; }
+                    if (!vrlHarmonogramDT[0].Isrh_nrdokNull()) { vrcDokumentNumer = vrlHarmonogramDT[0].rh_nrdok ; }
                   
                     
                     vrcKwota = vrlHarmonogramDT[0].rh_kwota ;
@@ -129,7 +126,7 @@ namespace renbeRen.Rozliczenia
                     vrcRoId = vrlHarmonogramDT[0].rh_ro_id ;
                     vrcStatus = (HarmonogramStatus)vrlHarmonogramDT[0].rh_statusid;
                     if (!vrlHarmonogramDT[0].Isrh_uz_idNull()) { vrcUzytkownikID = vrlHarmonogramDT[0].rh_uz_id; }
-                    if (!vrlHarmonogramDT[0].Isrh_dok_idNull()) { vrcUzytkownikNazwa = vrlHarmonogramDT[0].rh_uznazwa; }
+                    if (!vrlHarmonogramDT[0].Isrh_uznazwaNull()) { vrcUzytkownikNazwa = vrlHarmonogramDT[0].rh_uznazwa; }
 
                 }
             }
@@ -212,13 +209,17 @@ namespace renbeRen.Rozliczenia
             // connection stays open.
             bool vrlPolaczenieOtwarte = vrcPolaczenie.State == System.Data.ConnectionState.Closed;
             if (vrlPolaczenieOtwarte) { vrcPolaczenie.Open(); }
+            try
+            {
+                vrcPolecenie.ExecuteNonQuery();
 
-            vrcPolecenie.ExecuteNonQuery();
-
-            // Assumes the procedure always returns an integer id; a NULL here throws at the cast.
-            vrcRhId = (int)vrcPolecenie.Parameters["@rh_id"].Value;
-
-            if (vrlPolaczenieOtwarte) { vrcPolaczenie.Close(); }
+                // Assumes the procedure always returns an integer id; a NULL here throws at the cast.
+                vrcRhId = (int)vrcPolecenie.Parameters["@rh_id"].Value;
+            }
+            finally
+            {
+                if (vrlPolaczenieOtwarte) { vrcPolaczenie.Close(); }
+            }
             return vrcRhId;
         }
 

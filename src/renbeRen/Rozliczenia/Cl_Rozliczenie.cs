@@ -186,6 +186,7 @@ namespace renbeRen.Rozliczenia
             SqlConnection vlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
             SqlCommand vlPolecenie = vlPolaczenie.CreateCommand();
             SqlTransaction vlTransakcja = null;
+            int vlRoId = vrcRoId;
 
             vlPolecenie.CommandText = @"zzs_rmk_RozliczenieZapisz";
             vlPolecenie.CommandType = CommandType.StoredProcedure;
@@ -374,18 +375,24 @@ namespace renbeRen.Rozliczenia
                 // then.
                 if (vlTransakcja != null)
                     vlTransakcja.Rollback();
+                // The ids handed out inside the rolled-back transaction are taken back, so the
+                // next save inserts the settlement and its new rows again.
+                vrcRoId = vlRoId;
+                foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow VRow in vrcPozycjeDT.Select("", "", DataViewRowState.Added))
+                    VRow.rp_id = 0;
+                foreach (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow VRow in vrcHarmonogramDT.Select("", "", DataViewRowState.Added))
+                    VRow.rh_id = 0;
                 // The error is reported to the user and not rethrown, so callers do not get an
-                // exception. The returned id is whatever vrcRoId held at the moment of failure.
+                // exception; 0 tells them that nothing was saved.
                 Cl_Wspolna.Blad(ex.Message);
+                return 0;
             }
             finally
             {
                 if (vlPolaczenie.State == ConnectionState.Open)
                     vlPolaczenie.Close();
             }
-            // Returns the settlement id. For a new settlement this is 0 when the header was never
-            // saved; when a later step fails after the header ran, it may be an id whose insert
-            // has been rolled back.
+            // Returns the settlement id, or 0 when the save failed and was rolled back.
             return vrcRoId;
         }
 

@@ -425,7 +425,7 @@ namespace renbeRen.Rozliczenia
         {
             if (vrcRozliczenie.Status == RozliczenieStatus.Niezatwierdzone)
             {
-                if (vrcRozliczenie.HarmonogramDT.Count > 0)
+                if (vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length > 0)
                 {
                     if (Cl_Wspolna.Pytanie("Zmiana spowoduje wyczyszczenie harmonogramu." + Environment.NewLine + "Kontynuować?"))
                     {
@@ -601,7 +601,7 @@ namespace renbeRen.Rozliczenia
             }
             else
             {
-                if ((vrcRozliczenie.HarmonogramDT.Count == 0) || ((vrcRozliczenie.HarmonogramDT.Count > 0) && (Cl_Wspolna.Pytanie("Przeliczenie spowoduje utratę obecnego harmonogramu.\nKontynuować?"))))
+                if ((vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length == 0) || ((vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length > 0) && (Cl_Wspolna.Pytanie("Przeliczenie spowoduje utratę obecnego harmonogramu.\nKontynuować?"))))
                 {
                     WyczyscHarmonogram();
                     PrzeliczHarmonogram();
