@@ -152,7 +152,7 @@ namespace RMK.Tests
         }
 
         [Fact]
-        public void WyborBazyZapisujeConfigIWersje()
+        public void WyborBazyZapisujeConfigBezWersjiPoBledzieSkryptu()
         {
             Srodowisko.Wykonaj("exec sys.sp_dropextendedproperty @name = @p0", Wersja);
             File.WriteAllText(PlikConfig, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Frm_Glowna).Assembly.Location), Cl_Wspolna.vrsPlikConfig))
@@ -184,8 +184,9 @@ namespace RMK.Tests
             Assert.Equal(Cl_Wspolna.vrsCiagPolaczenia, x.SelectSingleNode("//setting[@name='SzkieletConnectionString']/value").InnerText);
             Assert.Equal("rmk_demo", new SqlConnectionStringBuilder(Cl_Wspolna.vrsCiagPolaczenia).InitialCatalog);
             Assert.Equal("False", x.SelectSingleNode("//setting[@name='Start']/value").InnerText);
-            Assert.Equal("1.0.5", Convert.ToString(Srodowisko.Wykonaj(
-                "select value from fn_listextendedproperty(null, null, null, null, null, null, null) where name = @p0", Wersja)));
+            // RMKS.sql is not here, so the scripts did not run and no version is recorded.
+            Assert.Null(Srodowisko.Wykonaj(
+                "select value from fn_listextendedproperty(null, null, null, null, null, null, null) where name = @p0", Wersja));
         }
     }
 }

@@ -170,7 +170,8 @@ namespace RMK.Tests
         public void BledneHaslo_DajeBladPolaczenia()
         {
             var vrlBlad = Assert.Throws<Exception>(() => Klient("zle").PobierzKatalogi());
-            Assert.Equal("Błąd połączenia z serwerem: " + vrcSerwer.Host, vrlBlad.Message);
+            Assert.StartsWith("Błąd połączenia z serwerem: " + vrcSerwer.Host + ". ", vrlBlad.Message);
+            Assert.Contains("530", vrlBlad.Message);
         }
     }
 }

@@ -304,6 +304,7 @@ namespace RMK.Tests
                 Assert.Equal(new[] { "RMK/1" }, Symbole(w));
 
                 Klik(f, "nviHarmonogramPokaz");
+                Assert.True(w.IsDisposed);
                 Assert.Equal("valvaNo - RMK - Harmonogram", f.Text);
                 Assert.Contains("Dekretuj", Pasek());
                 Assert.DoesNotContain("Zatwierdź", Pasek());

@@ -193,9 +193,9 @@ namespace elmeTia
                 }
                 return katalogi;
             }
-            catch 
+            catch (Exception e)
             {
-                throw new Exception("Błąd połączenia z serwerem: " + host);
+                throw new Exception("Błąd połączenia z serwerem: " + host + ". " + e.Message);
             }
             
             
@@ -247,9 +247,11 @@ namespace elmeTia
                    (username, haslo);
                 request.KeepAlive = false;
                 request.UsePassive = trybPasywny;
-                FtpWebResponse response = (FtpWebResponse)request.GetResponse();
-                response.GetResponseStream();
-                return response.StatusDescription;
+                using (FtpWebResponse response = (FtpWebResponse)request.GetResponse())
+                {
+                    response.GetResponseStream();
+                    return response.StatusDescription;
+                }
             }
             catch (Exception e)
             {
@@ -320,22 +322,25 @@ namespace elmeTia
                     request.KeepAlive = false;
                     request.UsePassive = trybPasywny;
 
-                    Stream str = ((FtpWebResponse)request.GetResponse()).GetResponseStream();
-                    byte[] buff = new byte[1024];
-
-                    FileStream outputStream = new FileStream(nazwaPliku, FileMode.Create);
-
-                    int readCount = 0;
-                    do
+                    using (Stream str = ((FtpWebResponse)request.GetResponse()).GetResponseStream())
                     {
-                        readCount = str.Read(buff, 0, buff.Length);
-                        outputStream.Write(buff, 0, readCount);
-                    } while (readCount != 0);
-                    outputStream.Flush();
-                    outputStream.Close();
+                        byte[] buff = new byte[1024];
 
-                    str.Flush();
-                    str.Close();
+                        using (FileStream outputStream = new FileStream(nazwaPliku, FileMode.Create))
+                        {
+                            int readCount = 0;
+                            do
+                            {
+                                readCount = str.Read(buff, 0, buff.Length);
+                                outputStream.Write(buff, 0, readCount);
+                            } while (readCount != 0);
+                            outputStream.Flush();
+                            outputStream.Close();
+                        }
+
+                        str.Flush();
+                        str.Close();
+                    }
                 }
             }
             catch (Exception e)
@@ -381,28 +386,31 @@ namespace elmeTia
                 request.KeepAlive = false;
                 request.UsePassive = trybPasywny;
 
-                Stream str = ((FtpWebResponse)request.GetResponse()).GetResponseStream();
-                byte[] buff = new byte[1024];
-
-                if (worker.CancellationPending) 
+                using (Stream str = ((FtpWebResponse)request.GetResponse()).GetResponseStream())
                 {
-                    e.Cancel = true;
-                    return;
+                    byte[] buff = new byte[1024];
+
+                    if (worker.CancellationPending) 
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+
+                    using (FileStream outputStream = new FileStream(nazwaPliku, FileMode.Create))
+                    {
+                        int readCount = 0;
+                        do
+                        {
+                            readCount = str.Read(buff, 0, buff.Length);
+                            outputStream.Write(buff, 0, readCount);
+                        } while (readCount != 0);
+                        outputStream.Flush();
+                        outputStream.Close();
+                    }
+
+                    str.Flush();
+                    str.Close();
                 }
-
-                FileStream outputStream = new FileStream(nazwaPliku, FileMode.Create);
-                
-                int readCount = 0;
-                do
-                {
-                    readCount = str.Read(buff, 0, buff.Length);
-                    outputStream.Write(buff, 0, readCount);
-                } while (readCount != 0);
-                outputStream.Flush();
-                outputStream.Close();
-
-                str.Flush();
-                str.Close();
 
             }
             catch (Exception ex)
@@ -430,10 +438,9 @@ namespace elmeTia
                 klient.Credentials = new
                     NetworkCredential(username, haslo);
 
-                wyslane = false ;
-
                 if (f.Exists)
                 {
+                    wyslane = false ;
                     klient.UploadFileCompleted += new UploadFileCompletedEventHandler(klient_UploadFileCompleted);
                     klient.UploadProgressChanged += new UploadProgressChangedEventHandler(klient_UploadProgressChanged);
                     klient.UploadFileAsync(plik, nazwaPliku);

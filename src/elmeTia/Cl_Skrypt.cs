@@ -12,7 +12,10 @@ namespace elmeTia
 {
     class Cl_Skrypt
     {
-        public static void WykonajSkrypt(bool vrpKomunikat)
+        /// <summary>
+        /// Wykonuje skrypty programu; zwraca false, gdy któryś się nie wykonał (błąd jest już pokazany).
+        /// </summary>
+        public static bool WykonajSkrypt(bool vrpKomunikat)
         {
             if (Cl_Wspolna.vrsPliki.Count > 0)
             {
@@ -25,6 +28,11 @@ namespace elmeTia
                     foreach (string vrlPlik in Cl_Wspolna.vrsPliki)
                     {
                         vrlKomenda.CommandText = DecryptFile(Application.StartupPath + @"\" + vrlPlik);
+                        // An empty text means DecryptFile could not read the file and has reported it.
+                        if (vrlKomenda.CommandText.Length == 0)
+                        {
+                            return false;
+                        }
                         vrlKomenda.ExecuteNonQuery();
                     }
                     if (vrpKomunikat)
@@ -35,6 +43,7 @@ namespace elmeTia
                 catch (Exception vrlBlad)
                 {
                     Cl_Wspolna.Blad(vrlBlad.Message);
+                    return false;
                 }
                 finally
                 {
@@ -45,6 +54,7 @@ namespace elmeTia
                 }
                 vrlPolaczenie.Dispose();
             }
+            return true;
         }
 
         private static string DecryptFile(string vrpInputFile)

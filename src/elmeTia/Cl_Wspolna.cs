@@ -115,10 +115,11 @@ namespace elmeTia
             {
                 SaveFileDialog vrlSaveDialog = new SaveFileDialog();
                 vrlSaveDialog.Filter = "Pliki CSV(*.csv)|*.csv|Wszystkie pliki(*.*)|*.*";
-                vrlSaveDialog.ShowDialog();
                 vrlSaveDialog.OverwritePrompt = false;
+                vrlSaveDialog.ShowDialog();
 
                 string vrlSciezkaPliku = vrlSaveDialog.FileName;
+                vrlSaveDialog.Dispose();
 
 
                 if (vrlSciezkaPliku.Length > 0)
@@ -176,7 +177,11 @@ namespace elmeTia
         /// <param name="vrpKomunikat">Czy wyświetlić komunikat o wykonaniu skryptu.</param>
         public static void WykonajSkrypt(bool vrpKomunikat)
         {
-            Cl_Skrypt.WykonajSkrypt(vrpKomunikat);
+            // The version is recorded only after the scripts have run.
+            if (!Cl_Skrypt.WykonajSkrypt(vrpKomunikat))
+            {
+                return;
+            }
             SqlConnection vrlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
             SqlCommand vrlKomenda = vrlPolaczenie.CreateCommand();
             vrlKomenda.CommandType = System.Data.CommandType.Text;

@@ -228,7 +228,13 @@ namespace elmeTia
                 PodepnijPozycjeMenu(false);
                 // Menu bars are unmerged before the panel is cleared, because once the control is
                 // removed its BarManager can no longer be reached through frmPanel.Controls[0].
+                UC_Obiekt gKontrolkaUsunieta = (UC_Obiekt)frmPanel.Controls[0];
                 frmPanel.Controls.Clear();
+                // A control kept in the history list is shown again later; any other is released.
+                if (!vrcListaObiektow.Contains(gKontrolkaUsunieta))
+                {
+                    gKontrolkaUsunieta.Dispose();
+                }
             }
         }
 
@@ -297,6 +303,7 @@ namespace elmeTia
                 }
                 else
                 {
+                    vrpKontrolka.Dispose();
                     gWynik = 0;
                 }
             }
@@ -316,6 +323,7 @@ namespace elmeTia
                 }
                 else
                 {
+                    vrpKontrolka.Dispose();
                     gWynik = 0;
                 }
             }
@@ -485,6 +493,7 @@ namespace elmeTia
         {
             UC_Rozliczenie gUC_Rozliczenie = new UC_Rozliczenie();
             gUC_Rozliczenie.Dodaj();
+            gUC_Rozliczenie.Dispose();
             // The new settlement is added through a separate, never-displayed instance; the list
             // in the panel is refreshed only when a settlement list is what is currently shown.
             // With an empty panel, Controls[0] throws.
