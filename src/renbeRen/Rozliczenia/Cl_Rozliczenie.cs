@@ -106,14 +106,14 @@ namespace renbeRen.Rozliczenia
         /// </summary>
         void Wypelnij()
         {
-            DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable vlDT = new DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable();
-            zzs_rmk_RozliczeniePobierzTableAdapter VLAdapter = new zzs_rmk_RozliczeniePobierzTableAdapter();
-            VLAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+            DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable vrlRozliczenieDT = new DS_Rozliczenie.zzs_rmk_RozliczeniePobierzDataTable();
+            zzs_rmk_RozliczeniePobierzTableAdapter vrlRozliczenieTA = new zzs_rmk_RozliczeniePobierzTableAdapter();
+            vrlRozliczenieTA.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
 
             // The two date arguments are passed as the same far-future date alongside the id. What
             // the procedure does with them is not shown here.
-            VLAdapter.Fill(
-                vlDT,
+            vrlRozliczenieTA.Fill(
+                vrlRozliczenieDT,
                 vrcRoId,
                 new DateTime(2100, 1, 1).Date,
                 new DateTime(2100, 1, 1).Date);
@@ -121,31 +121,31 @@ namespace renbeRen.Rozliczenia
             // The fields are filled only when exactly one row with the requested id comes back. In
             // any other case they keep the constructor defaults and the lines and schedule are not
             // loaded.
-            if (vlDT.Count == 1 && vlDT[0].ro_id == vrcRoId)
+            if (vrlRozliczenieDT.Count == 1 && vrlRozliczenieDT[0].ro_id == vrcRoId)
             {
-                vrcSymbol = vlDT[0].ro_symbol;
-                vrcNazwa = vlDT[0].ro_nazwa;
-                vrcOpis = vlDT[0].ro_opis;
-                vrcDokument = vlDT[0].ro_dokument;
-                vrcDataZakupu = vlDT[0].ro_datazakupu;
-                vrcKwotaDokumentu = vlDT[0].ro_kwotadok;
-                vrcDataRozpoczecia = vlDT[0].ro_datarozp;
-                vrcDataZakonczenia = vlDT[0].ro_datazak;
-                vrcKwota = vlDT[0].ro_kwota;
-                vrcKwotaJednostkowa = vlDT[0].ro_kwotajedn;
-                vrcIloscMiesiecy = vlDT[0].ro_ilmies;
-                vrcIloscOkresow = vlDT[0].ro_ilokres;
-                vrcZaokraglenie = (RozliczenieZaokraglenie)vlDT[0].ro_zaokro;
-                vrcRejestrId = vlDT[0].ro_rks_id;
-                vrcKategoriaId = vlDT[0].ro_kat_id;
-                vrcStatus = (RozliczenieStatus)vlDT[0].ro_statusid;
+                vrcSymbol = vrlRozliczenieDT[0].ro_symbol;
+                vrcNazwa = vrlRozliczenieDT[0].ro_nazwa;
+                vrcOpis = vrlRozliczenieDT[0].ro_opis;
+                vrcDokument = vrlRozliczenieDT[0].ro_dokument;
+                vrcDataZakupu = vrlRozliczenieDT[0].ro_datazakupu;
+                vrcKwotaDokumentu = vrlRozliczenieDT[0].ro_kwotadok;
+                vrcDataRozpoczecia = vrlRozliczenieDT[0].ro_datarozp;
+                vrcDataZakonczenia = vrlRozliczenieDT[0].ro_datazak;
+                vrcKwota = vrlRozliczenieDT[0].ro_kwota;
+                vrcKwotaJednostkowa = vrlRozliczenieDT[0].ro_kwotajedn;
+                vrcIloscMiesiecy = vrlRozliczenieDT[0].ro_ilmies;
+                vrcIloscOkresow = vrlRozliczenieDT[0].ro_ilokres;
+                vrcZaokraglenie = (RozliczenieZaokraglenie)vrlRozliczenieDT[0].ro_zaokro;
+                vrcRejestrId = vrlRozliczenieDT[0].ro_rks_id;
+                vrcKategoriaId = vrlRozliczenieDT[0].ro_kat_id;
+                vrcStatus = (RozliczenieStatus)vrlRozliczenieDT[0].ro_statusid;
 
-                DS_RozliczenieTableAdapters.zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter HAdapter = new zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter();
-                HAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+                DS_RozliczenieTableAdapters.zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter vrlHarmonogramTA = new zzs_rmk_RozliczenieHarmonogramPobierzTableAdapter();
+                vrlHarmonogramTA.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
 
                 // A first argument of 0 together with the settlement id loads the schedule entries
                 // of this settlement only.
-                HAdapter.Fill(
+                vrlHarmonogramTA.Fill(
                     vrcHarmonogramDT,
                     0,
                     vrcRoId,
@@ -155,10 +155,10 @@ namespace renbeRen.Rozliczenia
                     new DateTime(2100, 1, 1).Date,
                     new DateTime(2100, 1, 1).Date);
 
-                DS_RozliczenieTableAdapters.zzs_rmk_RozliczeniePozycjaPobierzTableAdapter PAdapter = new zzs_rmk_RozliczeniePozycjaPobierzTableAdapter();
-                PAdapter.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
+                DS_RozliczenieTableAdapters.zzs_rmk_RozliczeniePozycjaPobierzTableAdapter vrlPozycjeTA = new zzs_rmk_RozliczeniePozycjaPobierzTableAdapter();
+                vrlPozycjeTA.Connection.ConnectionString = Cl_Wspolna.vrsCiagPolaczenia;
 
-                PAdapter.Fill(
+                vrlPozycjeTA.Fill(
                     vrcPozycjeDT,
                     0,
                     vrcRoId);
@@ -183,123 +183,123 @@ namespace renbeRen.Rozliczenia
         /// </summary>
         int Zapisz(Boolean vrpUsun)
         {
-            SqlConnection vlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
-            SqlCommand vlPolecenie = vlPolaczenie.CreateCommand();
-            SqlTransaction vlTransakcja = null;
-            int vlRoId = vrcRoId;
+            SqlConnection vrlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia);
+            SqlCommand vrlPolecenie = vrlPolaczenie.CreateCommand();
+            SqlTransaction vrlTransakcja = null;
+            int vrlRoId = vrcRoId;
 
-            vlPolecenie.CommandText = @"zzs_rmk_RozliczenieZapisz";
-            vlPolecenie.CommandType = CommandType.StoredProcedure;
+            vrlPolecenie.CommandText = @"zzs_rmk_RozliczenieZapisz";
+            vrlPolecenie.CommandType = CommandType.StoredProcedure;
 
-            vlPolecenie.Parameters.Add("@ro_id", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@ro_symbol", SqlDbType.VarChar, 50);
-            vlPolecenie.Parameters.Add("@ro_nazwa", SqlDbType.VarChar, 100);
-            vlPolecenie.Parameters.Add("@ro_opis", SqlDbType.VarChar, 250);
-            vlPolecenie.Parameters.Add("@ro_dokument", SqlDbType.VarChar, 50);
-            vlPolecenie.Parameters.Add("@ro_datazakupu", SqlDbType.DateTime);
-            vlPolecenie.Parameters.Add("@ro_kwotadok", SqlDbType.Money);
-            vlPolecenie.Parameters.Add("@ro_datarozp", SqlDbType.DateTime);
-            vlPolecenie.Parameters.Add("@ro_datazak", SqlDbType.DateTime);
-            vlPolecenie.Parameters.Add("@ro_kwota", SqlDbType.Money);
-            vlPolecenie.Parameters.Add("@ro_kwotajedn", SqlDbType.Money);
-            vlPolecenie.Parameters.Add("@ro_ilmies", SqlDbType.Money);
-            vlPolecenie.Parameters.Add("@ro_ilokres", SqlDbType.Money);
-            vlPolecenie.Parameters.Add("@ro_zaokro", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@ro_rks_id", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@ro_kat_id", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@ro_statusid", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
-            vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
-            vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
-            vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+            vrlPolecenie.Parameters.Add("@ro_id", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@ro_symbol", SqlDbType.VarChar, 50);
+            vrlPolecenie.Parameters.Add("@ro_nazwa", SqlDbType.VarChar, 100);
+            vrlPolecenie.Parameters.Add("@ro_opis", SqlDbType.VarChar, 250);
+            vrlPolecenie.Parameters.Add("@ro_dokument", SqlDbType.VarChar, 50);
+            vrlPolecenie.Parameters.Add("@ro_datazakupu", SqlDbType.DateTime);
+            vrlPolecenie.Parameters.Add("@ro_kwotadok", SqlDbType.Money);
+            vrlPolecenie.Parameters.Add("@ro_datarozp", SqlDbType.DateTime);
+            vrlPolecenie.Parameters.Add("@ro_datazak", SqlDbType.DateTime);
+            vrlPolecenie.Parameters.Add("@ro_kwota", SqlDbType.Money);
+            vrlPolecenie.Parameters.Add("@ro_kwotajedn", SqlDbType.Money);
+            vrlPolecenie.Parameters.Add("@ro_ilmies", SqlDbType.Money);
+            vrlPolecenie.Parameters.Add("@ro_ilokres", SqlDbType.Money);
+            vrlPolecenie.Parameters.Add("@ro_zaokro", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@ro_rks_id", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@ro_kat_id", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@ro_statusid", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+            vrlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+            vrlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+            vrlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
 
             try
             {
-                vlPolecenie.Parameters["@ro_id"].Direction = ParameterDirection.InputOutput;
-                vlPolecenie.Parameters["@ro_id"].Value = vrcRoId;
-                vlPolecenie.Parameters["@ro_symbol"].Value = vrcSymbol;
-                vlPolecenie.Parameters["@ro_nazwa"].Value = vrcNazwa;
-                vlPolecenie.Parameters["@ro_opis"].Value = vrcOpis;
-                vlPolecenie.Parameters["@ro_dokument"].Value = vrcDokument;
-                vlPolecenie.Parameters["@ro_datazakupu"].Value = vrcDataZakupu;
-                vlPolecenie.Parameters["@ro_kwotadok"].Value = vrcKwotaDokumentu;
-                vlPolecenie.Parameters["@ro_datarozp"].Value = vrcDataRozpoczecia;
-                vlPolecenie.Parameters["@ro_datazak"].Value = vrcDataZakonczenia;
-                vlPolecenie.Parameters["@ro_kwota"].Value = vrcKwota;
-                vlPolecenie.Parameters["@ro_kwotajedn"].Value = vrcKwotaJednostkowa;
-                vlPolecenie.Parameters["@ro_ilmies"].Value = vrcIloscMiesiecy;
-                vlPolecenie.Parameters["@ro_ilokres"].Value = vrcIloscOkresow;
-                vlPolecenie.Parameters["@ro_zaokro"].Value = (int)vrcZaokraglenie;
-                vlPolecenie.Parameters["@ro_rks_id"].Value = vrcRejestrId;
-                vlPolecenie.Parameters["@ro_kat_id"].Value = vrcKategoriaId;
-                vlPolecenie.Parameters["@ro_statusid"].Value = (int)vrcStatus;
-                vlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
-                vlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
+                vrlPolecenie.Parameters["@ro_id"].Direction = ParameterDirection.InputOutput;
+                vrlPolecenie.Parameters["@ro_id"].Value = vrcRoId;
+                vrlPolecenie.Parameters["@ro_symbol"].Value = vrcSymbol;
+                vrlPolecenie.Parameters["@ro_nazwa"].Value = vrcNazwa;
+                vrlPolecenie.Parameters["@ro_opis"].Value = vrcOpis;
+                vrlPolecenie.Parameters["@ro_dokument"].Value = vrcDokument;
+                vrlPolecenie.Parameters["@ro_datazakupu"].Value = vrcDataZakupu;
+                vrlPolecenie.Parameters["@ro_kwotadok"].Value = vrcKwotaDokumentu;
+                vrlPolecenie.Parameters["@ro_datarozp"].Value = vrcDataRozpoczecia;
+                vrlPolecenie.Parameters["@ro_datazak"].Value = vrcDataZakonczenia;
+                vrlPolecenie.Parameters["@ro_kwota"].Value = vrcKwota;
+                vrlPolecenie.Parameters["@ro_kwotajedn"].Value = vrcKwotaJednostkowa;
+                vrlPolecenie.Parameters["@ro_ilmies"].Value = vrcIloscMiesiecy;
+                vrlPolecenie.Parameters["@ro_ilokres"].Value = vrcIloscOkresow;
+                vrlPolecenie.Parameters["@ro_zaokro"].Value = (int)vrcZaokraglenie;
+                vrlPolecenie.Parameters["@ro_rks_id"].Value = vrcRejestrId;
+                vrlPolecenie.Parameters["@ro_kat_id"].Value = vrcKategoriaId;
+                vrlPolecenie.Parameters["@ro_statusid"].Value = (int)vrcStatus;
+                vrlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
+                vrlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
                 // An id above 0 marks an existing settlement, so the procedure edits it; an id of
                 // 0 asks it to insert a new one.
-                vlPolecenie.Parameters["@edycja"].Value = vrcRoId > 0;
-                vlPolecenie.Parameters["@usun"].Value = vrpUsun;
+                vrlPolecenie.Parameters["@edycja"].Value = vrcRoId > 0;
+                vrlPolecenie.Parameters["@usun"].Value = vrpUsun;
 
-                vlPolaczenie.Open();
-                vlTransakcja = vlPolaczenie.BeginTransaction();
-                vlPolecenie.Transaction = vlTransakcja;
+                vrlPolaczenie.Open();
+                vrlTransakcja = vrlPolaczenie.BeginTransaction();
+                vrlPolecenie.Transaction = vrlTransakcja;
 
-                vlPolecenie.ExecuteNonQuery();
+                vrlPolecenie.ExecuteNonQuery();
                 // The header procedure returns the id through the InputOutput parameter. For a new
                 // settlement this replaces 0 with the new key, and it must be read before the
                 // lines and the schedule are written.
-                vrcRoId = (int)vlPolecenie.Parameters["@ro_id"].Value;
+                vrcRoId = (int)vrlPolecenie.Parameters["@ro_id"].Value;
 
                 #region Zapisywanie pozycji rozliczenia
 
                 // Clearing the parameters drops the header parameters before the posting-line
                 // procedure's own list is built on the same command.
-                vlPolecenie.Parameters.Clear();
-                vlPolecenie.CommandText = @"zzs_rmk_RozliczeniePozycjaZapisz";
+                vrlPolecenie.Parameters.Clear();
+                vrlPolecenie.CommandText = @"zzs_rmk_RozliczeniePozycjaZapisz";
 
-                vlPolecenie.Parameters.Add("@rp_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rp_ro_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rp_kwotaMa", SqlDbType.Money);
-                vlPolecenie.Parameters.Add("@rp_kwotaWn", SqlDbType.Money);
-                vlPolecenie.Parameters.Add("@rp_procentMa", SqlDbType.Money);
-                vlPolecenie.Parameters.Add("@rp_procentWn", SqlDbType.Money);
-                vlPolecenie.Parameters.Add("@rp_opis", SqlDbType.VarChar, 250);
-                vlPolecenie.Parameters.Add("@rp_ko_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rp_typkonta", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rp_typrozl", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
-                vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
-                vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+                vrlPolecenie.Parameters.Add("@rp_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rp_ro_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rp_kwotaMa", SqlDbType.Money);
+                vrlPolecenie.Parameters.Add("@rp_kwotaWn", SqlDbType.Money);
+                vrlPolecenie.Parameters.Add("@rp_procentMa", SqlDbType.Money);
+                vrlPolecenie.Parameters.Add("@rp_procentWn", SqlDbType.Money);
+                vrlPolecenie.Parameters.Add("@rp_opis", SqlDbType.VarChar, 250);
+                vrlPolecenie.Parameters.Add("@rp_ko_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rp_typkonta", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rp_typrozl", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+                vrlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+                vrlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
 
-                vlPolecenie.Parameters["@rp_id"].Direction = ParameterDirection.InputOutput;
+                vrlPolecenie.Parameters["@rp_id"].Direction = ParameterDirection.InputOutput;
                 // The settlement id is set once, after the header procedure has run, so a new
                 // settlement's lines refer to the id just handed out by the database and not to 0.
-                vlPolecenie.Parameters["@rp_ro_id"].Value = vrcRoId;
+                vrlPolecenie.Parameters["@rp_ro_id"].Value = vrcRoId;
 
-                foreach(DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow VRow in vrcPozycjeDT)
+                foreach(DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlWiersz in vrcPozycjeDT)
                 {
-                    vlPolecenie.Parameters["@rp_id"].Value = VRow.rp_id;
-                    vlPolecenie.Parameters["@rp_kwotaMa"].Value = VRow.rp_kwotaMa;
-                    vlPolecenie.Parameters["@rp_kwotaWn"].Value = VRow.rp_kwotaWn;
-                    vlPolecenie.Parameters["@rp_procentMa"].Value = VRow.rp_procentMa;
-                    vlPolecenie.Parameters["@rp_procentWn"].Value = VRow.rp_procentWn;
-                    vlPolecenie.Parameters["@rp_opis"].Value = VRow.rp_opis;
-                    vlPolecenie.Parameters["@rp_ko_id"].Value = VRow.rp_ko_id;
-                    vlPolecenie.Parameters["@rp_typkonta"].Value = VRow.rp_typkonta;
-                    vlPolecenie.Parameters["@rp_typrozl"].Value = VRow.rp_typrozl;
-                    vlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
-                    vlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
+                    vrlPolecenie.Parameters["@rp_id"].Value = vrlWiersz.rp_id;
+                    vrlPolecenie.Parameters["@rp_kwotaMa"].Value = vrlWiersz.rp_kwotaMa;
+                    vrlPolecenie.Parameters["@rp_kwotaWn"].Value = vrlWiersz.rp_kwotaWn;
+                    vrlPolecenie.Parameters["@rp_procentMa"].Value = vrlWiersz.rp_procentMa;
+                    vrlPolecenie.Parameters["@rp_procentWn"].Value = vrlWiersz.rp_procentWn;
+                    vrlPolecenie.Parameters["@rp_opis"].Value = vrlWiersz.rp_opis;
+                    vrlPolecenie.Parameters["@rp_ko_id"].Value = vrlWiersz.rp_ko_id;
+                    vrlPolecenie.Parameters["@rp_typkonta"].Value = vrlWiersz.rp_typkonta;
+                    vrlPolecenie.Parameters["@rp_typrozl"].Value = vrlWiersz.rp_typrozl;
+                    vrlPolecenie.Parameters["@uz_id"].Value = Cl_Wspolna.vrsUzytkownikId;
+                    vrlPolecenie.Parameters["@uznazwa"].Value = Cl_Wspolna.vrsUzytkownikNazwa;
                     // A line id above 0 means the line already exists and is edited; 0 means a new
                     // line is inserted and its id comes back in @rp_id.
-                    vlPolecenie.Parameters["@edycja"].Value = VRow.rp_id > 0;
+                    vrlPolecenie.Parameters["@edycja"].Value = vrlWiersz.rp_id > 0;
                     // Each posting line is deleted when the whole settlement is being deleted or
                     // when the line itself carries the delete flag, so a settlement delete takes
                     // all of its lines with it.
-                    vlPolecenie.Parameters["@usun"].Value = vrpUsun || VRow.rp_Usun;
+                    vrlPolecenie.Parameters["@usun"].Value = vrpUsun || vrlWiersz.rp_Usun;
 
-                    vlPolecenie.ExecuteNonQuery();
-                    VRow.rp_id = (int)vlPolecenie.Parameters["@rp_id"].Value;
+                    vrlPolecenie.ExecuteNonQuery();
+                    vrlWiersz.rp_id = (int)vrlPolecenie.Parameters["@rp_id"].Value;
                 }
 
                 #endregion
@@ -309,56 +309,56 @@ namespace renbeRen.Rozliczenia
                 // The command is reused with a new procedure name, so the old parameters are
                 // cleared first. Leaving them would send the posting-line parameters to the
                 // schedule procedure.
-                vlPolecenie.Parameters.Clear();
-                vlPolecenie.CommandText = @"zzs_rmk_RozliczenieHarmonogramZapisz";
+                vrlPolecenie.Parameters.Clear();
+                vrlPolecenie.CommandText = @"zzs_rmk_RozliczenieHarmonogramZapisz";
 
-                vlPolecenie.Parameters.Add("@rh_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rh_ro_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rh_statusid", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rh_kwota", SqlDbType.Money);
-                vlPolecenie.Parameters.Add("@rh_dataplanzaks", SqlDbType.DateTime);
-                vlPolecenie.Parameters.Add("@rh_datazaks", SqlDbType.DateTime);
-                vlPolecenie.Parameters.Add("@rh_uz_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@rh_uznazwa", SqlDbType.VarChar, 100);
-                vlPolecenie.Parameters.Add("@rh_nrdok", SqlDbType.VarChar, 100);
-                vlPolecenie.Parameters.Add("@rh_dok_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
-                vlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
-                vlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
-                vlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
+                vrlPolecenie.Parameters.Add("@rh_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rh_ro_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rh_statusid", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rh_kwota", SqlDbType.Money);
+                vrlPolecenie.Parameters.Add("@rh_dataplanzaks", SqlDbType.DateTime);
+                vrlPolecenie.Parameters.Add("@rh_datazaks", SqlDbType.DateTime);
+                vrlPolecenie.Parameters.Add("@rh_uz_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@rh_uznazwa", SqlDbType.VarChar, 100);
+                vrlPolecenie.Parameters.Add("@rh_nrdok", SqlDbType.VarChar, 100);
+                vrlPolecenie.Parameters.Add("@rh_dok_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@uz_id", SqlDbType.Int);
+                vrlPolecenie.Parameters.Add("@uznazwa", SqlDbType.VarChar, 100);
+                vrlPolecenie.Parameters.Add("@edycja", SqlDbType.Bit);
+                vrlPolecenie.Parameters.Add("@usun", SqlDbType.Bit);
 
-                vlPolecenie.Parameters["@rh_id"].Direction = ParameterDirection.InputOutput;
+                vrlPolecenie.Parameters["@rh_id"].Direction = ParameterDirection.InputOutput;
 
-                foreach(DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow VRow in vrcHarmonogramDT)
+                foreach(DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow vrlWiersz in vrcHarmonogramDT)
                 {
                     // Each schedule entry is saved through Cl_Harmonogram, which is handed this
                     // object's open connection and command. Its work therefore runs inside the
                     // same transaction and is rolled back together with the header and the lines.
-                    Cl_Harmonogram VKlasa = new Cl_Harmonogram(VRow.rh_id, vrcRoId, false);
-                    VKlasa.Polaczenie = vlPolaczenie;
-                    VKlasa.Polecenie = vlPolecenie;
-                    VKlasa.Status = (HarmonogramStatus)VRow.rh_statusid;
-                    VKlasa.Kwota = VRow.rh_kwota;
-                    VKlasa.DataPlan = VRow.rh_dataplanzaks;
+                    Cl_Harmonogram vrlHarmonogram = new Cl_Harmonogram(vrlWiersz.rh_id, vrcRoId, false);
+                    vrlHarmonogram.Polaczenie = vrlPolaczenie;
+                    vrlHarmonogram.Polecenie = vrlPolecenie;
+                    vrlHarmonogram.Status = (HarmonogramStatus)vrlWiersz.rh_statusid;
+                    vrlHarmonogram.Kwota = vrlWiersz.rh_kwota;
+                    vrlHarmonogram.DataPlan = vrlWiersz.rh_dataplanzaks;
 
                     // Completion date, user, document number and document id can be null in the
                     // row. They are copied only when present, and otherwise Cl_Harmonogram keeps
                     // its own values.
-                    if (!VRow.Isrh_datazaksNull())
-                        VKlasa.DataZaks = VRow.rh_datazaks;
-                    if (!VRow.Isrh_uz_idNull())
-                        VKlasa.UzytkownikID = VRow.rh_uz_id;
-                    if (!VRow.Isrh_uznazwaNull())
-                        VKlasa.UzytkownikNazwa = VRow.rh_uznazwa;
-                    if (!VRow.Isrh_nrdokNull())
-                        VKlasa.DokumentNumer = VRow.rh_nrdok;
-                    if (!VRow.Isrh_dok_idNull())
-                        VKlasa.DokumentID = VRow.rh_dok_id;
+                    if (!vrlWiersz.Isrh_datazaksNull())
+                        vrlHarmonogram.DataZaks = vrlWiersz.rh_datazaks;
+                    if (!vrlWiersz.Isrh_uz_idNull())
+                        vrlHarmonogram.UzytkownikID = vrlWiersz.rh_uz_id;
+                    if (!vrlWiersz.Isrh_uznazwaNull())
+                        vrlHarmonogram.UzytkownikNazwa = vrlWiersz.rh_uznazwa;
+                    if (!vrlWiersz.Isrh_nrdokNull())
+                        vrlHarmonogram.DokumentNumer = vrlWiersz.rh_nrdok;
+                    if (!vrlWiersz.Isrh_dok_idNull())
+                        vrlHarmonogram.DokumentID = vrlWiersz.rh_dok_id;
 
-                    if (vrpUsun || VRow.rh_usun)
-                        VRow.rh_id = VKlasa.Usun();
+                    if (vrpUsun || vrlWiersz.rh_usun)
+                        vrlWiersz.rh_id = vrlHarmonogram.Usun();
                     else
-                        VRow.rh_id = VKlasa.Zapisz();
+                        vrlWiersz.rh_id = vrlHarmonogram.Zapisz();
                 }
 
                 #endregion
@@ -366,22 +366,22 @@ namespace renbeRen.Rozliczenia
                 // The commit is reached only if the header, every posting line and every schedule
                 // entry were written without an exception. Any failure before it undoes all of
                 // them.
-                vlTransakcja.Commit();
+                vrlTransakcja.Commit();
             }
             catch (Exception ex)
             {
                 // The transaction is null when the failure happens before BeginTransaction, for
                 // example when the connection cannot be opened, so there is nothing to roll back
                 // then.
-                if (vlTransakcja != null)
-                    vlTransakcja.Rollback();
+                if (vrlTransakcja != null)
+                    vrlTransakcja.Rollback();
                 // The ids handed out inside the rolled-back transaction are taken back, so the
                 // next save inserts the settlement and its new rows again.
-                vrcRoId = vlRoId;
-                foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow VRow in vrcPozycjeDT.Select("", "", DataViewRowState.Added))
-                    VRow.rp_id = 0;
-                foreach (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow VRow in vrcHarmonogramDT.Select("", "", DataViewRowState.Added))
-                    VRow.rh_id = 0;
+                vrcRoId = vrlRoId;
+                foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlWiersz in vrcPozycjeDT.Select("", "", DataViewRowState.Added))
+                    vrlWiersz.rp_id = 0;
+                foreach (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow vrlWiersz in vrcHarmonogramDT.Select("", "", DataViewRowState.Added))
+                    vrlWiersz.rh_id = 0;
                 // The error is reported to the user and not rethrown, so callers do not get an
                 // exception; 0 tells them that nothing was saved.
                 Cl_Wspolna.Blad(ex.Message);
@@ -389,8 +389,8 @@ namespace renbeRen.Rozliczenia
             }
             finally
             {
-                if (vlPolaczenie.State == ConnectionState.Open)
-                    vlPolaczenie.Close();
+                if (vrlPolaczenie.State == ConnectionState.Open)
+                    vrlPolaczenie.Close();
             }
             // Returns the settlement id, or 0 when the save failed and was rolled back.
             return vrcRoId;
