@@ -200,8 +200,8 @@ namespace renbeRen.Rozliczenia
             {
                 // A symbol that belongs to another settlement is rejected. The settlement's own
                 // symbol passes, so an edit can be saved without renaming it.
-                int RozliczenieId = Convert.ToInt32(ClM_Settlement.GetSettlementId(frtxtSymbol.Text));
-                if (vrcRozliczenie.RozliczenieId != RozliczenieId && RozliczenieId > 0)
+                int vrlRozliczenieId = ClM_Settlement.GetSettlementId(frtxtSymbol.Text);
+                if (vrcRozliczenie.RozliczenieId != vrlRozliczenieId && vrlRozliczenieId > 0)
                 {
                     epvError.SetError(frtxtSymbol, "Rozliczenie o takim symbolu już istnieje", ErrorType.Critical);
                     epvError.SetIconAlignment(frtxtSymbol, ErrorIconAlignment.MiddleRight);
@@ -214,17 +214,17 @@ namespace renbeRen.Rozliczenia
             vrcRozliczenie.DataRozpoczecia = frdatDataOd.DateTime.Date;
             vrcRozliczenie.DataZakonczenia = vrcDataDo.Date;
             vrcRozliczenie.DataZakupu = frdatDataZakupu.DateTime.Date;
-            vrcRozliczenie.Dokument = frtxtNrDok.Text.ToString();
+            vrcRozliczenie.Dokument = frtxtNrDok.Text;
             vrcRozliczenie.IloscMiesiecy = frintIlMies.Value;
             vrcRozliczenie.IloscOkresow = frintIlOkre.Value;
             vrcRozliczenie.KategoriaId = (int)(frintKategoria.EditValue ?? 0);
             vrcRozliczenie.Kwota = frdecKwota.Value;
             vrcRozliczenie.KwotaDokumentu = frdecKwotaZak.Value;
             vrcRozliczenie.KwotaJednostkowa = vrcKwotaJedn;
-            vrcRozliczenie.Nazwa = frtxtNazwa.Text.ToString();
-            vrcRozliczenie.Opis = frtxtOpis.Text.ToString();
+            vrcRozliczenie.Nazwa = frtxtNazwa.Text;
+            vrcRozliczenie.Opis = frtxtOpis.Text;
             vrcRozliczenie.RejestrId = (int)frintRejestr.EditValue;
-            vrcRozliczenie.Symbol = frtxtSymbol.Text.ToString();
+            vrcRozliczenie.Symbol = frtxtSymbol.Text;
             vrcRozliczenie.Zaokraglenie = (int)frintZaokraglenie.EditValue;
 
             return vrcRozliczenie.Zapisz();
@@ -257,17 +257,17 @@ namespace renbeRen.Rozliczenia
                 // Only lines with rp_typrozl 1 follow the unit amount; other lines keep the
                 // amounts they were given. The account type decides which side is filled: 2 sets
                 // the Ma side, anything else the Wn side.
-                foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow W in vrcRozliczenie.PozycjeDT.Select("rp_Usun = 0"))
+                foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlWiersz in vrcRozliczenie.PozycjeDT.Select("rp_Usun = 0"))
                 {
-                    if (W.rp_typrozl == 1)
+                    if (vrlWiersz.rp_typrozl == 1)
                     {
-                        if (W.rp_typkonta == 2)
+                        if (vrlWiersz.rp_typkonta == 2)
                         {
-                            W.rp_kwotaMa = vrcKwotaJedn * W.rp_procentMa;
+                            vrlWiersz.rp_kwotaMa = vrcKwotaJedn * vrlWiersz.rp_procentMa;
                         }
                         else
                         {
-                            W.rp_kwotaWn = vrcKwotaJedn * W.rp_procentWn;
+                            vrlWiersz.rp_kwotaWn = vrcKwotaJedn * vrlWiersz.rp_procentWn;
                         }
                     }
                 }
@@ -290,16 +290,16 @@ namespace renbeRen.Rozliczenia
             {
                 // The loop walks backwards because removing a row shifts the indexes of the rows
                 // after it.
-                for (int I = vrcRozliczenie.HarmonogramDT.Count; I > 0; I--)
+                for (int i = vrcRozliczenie.HarmonogramDT.Count; i > 0; i--)
                 {
-                    DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow W = vrcRozliczenie.HarmonogramDT[I - 1];
-                    if (W.rh_id == 0)
+                    DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow vrlWiersz = vrcRozliczenie.HarmonogramDT[i - 1];
+                    if (vrlWiersz.rh_id == 0)
                     {
-                        vrcRozliczenie.HarmonogramDT.Rows.Remove(W);
+                        vrcRozliczenie.HarmonogramDT.Rows.Remove(vrlWiersz);
                     }
                     else
                     {
-                        W.rh_usun = true;
+                        vrlWiersz.rh_usun = true;
                     }
 
                 }
@@ -312,53 +312,53 @@ namespace renbeRen.Rozliczenia
             // Base instalment is the quotient truncated down to whole grosze, never rounded up, so
             // the instalments can never sum to more than the amount. Example: 100.00 over 3
             // periods gives 33.33 each.
-            decimal vlpSumaKwota = frdecKwota.Value / frintIlOkre.Value;
-            vlpSumaKwota = vlpSumaKwota * 100;
-            vlpSumaKwota = Math.Floor(vlpSumaKwota);
-            vlpSumaKwota = vlpSumaKwota / 100;
-            DateTime vlpData = frdatDataOd.DateTime;
+            decimal vrlKwotaRaty = frdecKwota.Value / frintIlOkre.Value;
+            vrlKwotaRaty = vrlKwotaRaty * 100;
+            vrlKwotaRaty = Math.Floor(vrlKwotaRaty);
+            vrlKwotaRaty = vrlKwotaRaty / 100;
+            DateTime vrlData = frdatDataOd.DateTime;
             // The grosze lost to truncation; the period picked by the rounding choice carries them
             // so the schedule sums exactly to the amount. Example: 100.00 - 33.33 * 3 = 0.01,
             // giving 33.34 + 33.33 + 33.33.
-            decimal vlpResztaGr = frdecKwota.Value - (vlpSumaKwota * frintIlOkre.Value);
-            for (int I = 0; I < frintIlOkre.Value; I++)
+            decimal vrlResztaGr = frdecKwota.Value - (vrlKwotaRaty * frintIlOkre.Value);
+            for (int i = 0; i < frintIlOkre.Value; i++)
             {
-                DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow W = (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow)vrcRozliczenie.HarmonogramDT.NewRow();
+                DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow vrlWiersz = (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow)vrcRozliczenie.HarmonogramDT.NewRow();
                 // Id 0 marks a row not yet saved; WyczyscHarmonogram relies on this to drop such
                 // rows outright instead of flagging them.
-                W.rh_id = 0;
-                W.rh_usun = false;
-                W.rh_statusid = Convert.ToInt32(HarmonogramStatus.Nierozliczone);
-                W.rh_dataplanzaks = vlpData.Date;
-                // Rounding choice 1 puts the remainder in the first period and any other value
-                // puts it in the last; the radio group offers only 1 and 2.
-                if ((int)frintZaokraglenie.EditValue == 1)
+                vrlWiersz.rh_id = 0;
+                vrlWiersz.rh_usun = false;
+                vrlWiersz.rh_statusid = Convert.ToInt32(HarmonogramStatus.Nierozliczone);
+                vrlWiersz.rh_dataplanzaks = vrlData.Date;
+                // The first-period choice puts the remainder in the first period and any other
+                // value puts it in the last; the radio group offers only these two.
+                if ((int)frintZaokraglenie.EditValue == (int)RozliczenieZaokraglenie.PierwszyOkres)
                 {
-                    if (I == 0)
+                    if (i == 0)
                     {
-                        W.rh_kwota = vlpSumaKwota + vlpResztaGr;
+                        vrlWiersz.rh_kwota = vrlKwotaRaty + vrlResztaGr;
                     }
                     else
                     {
-                        W.rh_kwota = vlpSumaKwota;
+                        vrlWiersz.rh_kwota = vrlKwotaRaty;
                     }
                 }
                 else
                 {
-                    if (I == (frintIlOkre.Value - 1))
+                    if (i == (frintIlOkre.Value - 1))
                     {
-                        W.rh_kwota = vlpSumaKwota + vlpResztaGr;
+                        vrlWiersz.rh_kwota = vrlKwotaRaty + vrlResztaGr;
                     }
                     else
                     {
-                        W.rh_kwota = vlpSumaKwota;
+                        vrlWiersz.rh_kwota = vrlKwotaRaty;
                     }
                 }
-                vrcRozliczenie.HarmonogramDT.Addzzs_rmk_RozliczenieHarmonogramPobierzRow(W);
+                vrcRozliczenie.HarmonogramDT.Addzzs_rmk_RozliczenieHarmonogramPobierzRow(vrlWiersz);
                 // The next period starts a whole number of months later; AddMonths clamps to the
                 // month's last day, so a 31 January start gives 29 or 28 February and then the
                 // 28th or 29th onward, not the 31st.
-                vlpData = vlpData.AddMonths(Convert.ToInt32(frintIlMies.Value));
+                vrlData = vrlData.AddMonths(Convert.ToInt32(frintIlMies.Value));
             }
             UstawSumeRozliczenia();
         }
@@ -368,11 +368,11 @@ namespace renbeRen.Rozliczenia
             vrcSumaRozliczenia = 0;
             // Rows flagged for deletion are still in the table, so they must be skipped or they
             // would count toward the planned total.
-            foreach (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow W in vrcRozliczenie.HarmonogramDT)
+            foreach (DS_Rozliczenie.zzs_rmk_RozliczenieHarmonogramPobierzRow vrlWiersz in vrcRozliczenie.HarmonogramDT)
             {
-                if (!W.rh_usun)
+                if (!vrlWiersz.rh_usun)
                 {
-                    vrcSumaRozliczenia = vrcSumaRozliczenia + W.rh_kwota;
+                    vrcSumaRozliczenia = vrcSumaRozliczenia + vrlWiersz.rh_kwota;
                 }
             }
 
@@ -392,28 +392,28 @@ namespace renbeRen.Rozliczenia
 
         private void PrzeliczBilans()
         {
-            decimal vlpMa = 0;
-            decimal vlpWn = 0;
+            decimal vrlMa = 0;
+            decimal vrlWn = 0;
 
-            foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow w in vrcRozliczenie.PozycjeDT)
+            foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlWiersz in vrcRozliczenie.PozycjeDT)
             {
-                if (!w.rp_Usun)
+                if (!vrlWiersz.rp_Usun)
                 {
-                    vlpMa = vlpMa + w.rp_kwotaMa;
-                    vlpWn = vlpWn + w.rp_kwotaWn;
+                    vrlMa = vrlMa + vrlWiersz.rp_kwotaMa;
+                    vrlWn = vrlWn + vrlWiersz.rp_kwotaWn;
                 }
             }
 
             // Balance is Ma minus Wn, and saving is blocked while it is not exactly zero. Lines
             // flagged for deletion are left out.
-            vrcBilans = vlpMa - vlpWn;
+            vrcBilans = vrlMa - vrlWn;
 
-            lblMa.Text = vlpMa.ToString("n2") + " zł";
-            lblWn.Text = vlpWn.ToString("n2") + " zł";
+            lblMa.Text = vrlMa.ToString("n2") + " zł";
+            lblWn.Text = vrlWn.ToString("n2") + " zł";
             lblRoznica.Text = vrcBilans.ToString("n2") + " zł";
 
             lblMa.ForeColor = lblWn.ForeColor = lblRoznica.ForeColor = lblRownaSie.ForeColor = lblMinus.ForeColor = (vrcBilans == 0) ?
-                Color.Black : lblMa.ForeColor = lblWn.ForeColor = lblRoznica.ForeColor = lblRownaSie.ForeColor = lblMinus.ForeColor = Color.Red;
+                Color.Black : Color.Red;
         }
 
         /// <summary>
@@ -445,17 +445,17 @@ namespace renbeRen.Rozliczenia
         private void btnPozDodaj_Click(object sender, EventArgs e)
         {
             grvPozycje.ClearSelection();
-            Frm_PozycjaDodaj W = new Frm_PozycjaDodaj((DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)vrcRozliczenie.PozycjeDT.NewRow(),
+            Frm_PozycjaDodaj vrlForm = new Frm_PozycjaDodaj((DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)vrcRozliczenie.PozycjeDT.NewRow(),
                 true);
-            W.RozliczenieSymbol = frtxtSymbol.Text;
-            W.RozliczenieNazwa = frtxtNazwa.Text;
-            W.KwotaJednostkowa = vrcKwotaJedn;
+            vrlForm.RozliczenieSymbol = frtxtSymbol.Text;
+            vrlForm.RozliczenieNazwa = frtxtNazwa.Text;
+            vrlForm.KwotaJednostkowa = vrcKwotaJedn;
 
-            if (W.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (vrlForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The new row is only added to the table when the dialog returns OK; on cancel it
                 // is discarded.
-                vrcRozliczenie.PozycjeDT.Addzzs_rmk_RozliczeniePozycjaPobierzRow(W.Pozycja);
+                vrcRozliczenie.PozycjeDT.Addzzs_rmk_RozliczeniePozycjaPobierzRow(vrlForm.Pozycja);
                 PrzeliczBilans();
             }
         }
@@ -463,8 +463,8 @@ namespace renbeRen.Rozliczenia
         private void btnZapisz_Click(object sender, EventArgs e)
         {
             Kontrola();
-            bool vlpDalej = false;
-            string vlpKOmunikat = "";
+            bool vrlPrzerwij = false;
+            string vrlKomunikat = "";
 
             frmBilansBlad.Visible = vrcBilans != 0;
             // The schedule-completeness check only applies once a schedule exists. An empty
@@ -473,15 +473,15 @@ namespace renbeRen.Rozliczenia
             {
                 if (vrcSumaRozliczenia != frdecKwota.Value)
                 {
-                    vlpKOmunikat += "Rozliczenie nie jest w pełni rozplanowane w harmonogramie.\n";
-                    vlpDalej = true;
+                    vrlKomunikat += "Rozliczenie nie jest w pełni rozplanowane w harmonogramie.\n";
+                    vrlPrzerwij = true;
                 }
             }
 
             if (epvError.HasErrorsOfType(ErrorType.Critical) || frmBilansBlad.Visible)
             {
-                vlpKOmunikat = "Należy wprowadzić wszystkie wymagane dane.\n" + vlpKOmunikat;
-                vlpDalej = true;
+                vrlKomunikat = "Należy wprowadzić wszystkie wymagane dane.\n" + vrlKomunikat;
+                vrlPrzerwij = true;
             }
 
             // Warnings, such as a missing category, only prompt the user when there are no
@@ -492,18 +492,18 @@ namespace renbeRen.Rozliczenia
                 {
                     if (!Cl_Wspolna.Pytanie("Czy na pewno zapisać pomimo ostrzeżeń"))
                     {
-                        vlpDalej = true;
+                        vrlPrzerwij = true;
                     }
                 }
             }
 
             if (vrcRozliczenie.PozycjeDT.Select("rp_Usun = 0").Length == 0)
             {
-                vlpKOmunikat = vlpKOmunikat + "Należy wprowadzić pozycje.\n";
-                vlpDalej = true;
+                vrlKomunikat = vrlKomunikat + "Należy wprowadzić pozycje.\n";
+                vrlPrzerwij = true;
             }
 
-            if (!vlpDalej)
+            if (!vrlPrzerwij)
             {
                 // This runs after all checks pass, so the default schedule is built from validated
                 // inputs. Declining the prompt cancels the save with no message.
@@ -521,16 +521,16 @@ namespace renbeRen.Rozliczenia
                 }
                 // The dialog closes with OK only when the save returns a positive value; otherwise
                 // the form stays open.
-                if ((Zapisz() > 0))
+                if (Zapisz() > 0)
                 {
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
             }
             else
             {
-                if (vlpKOmunikat.Trim().Length > 0)
+                if (vrlKomunikat.Trim().Length > 0)
                 {
-                    Cl_Wspolna.Blad(vlpKOmunikat);
+                    Cl_Wspolna.Blad(vrlKomunikat);
                 }
             }
         }
@@ -539,13 +539,13 @@ namespace renbeRen.Rozliczenia
         {
             if (zzsrmkRozliczeniePozycjaPobierzBindingSource.Current != null)
             {
-                Frm_PozycjaDodaj W = new Frm_PozycjaDodaj((DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)((DataRowView)zzsrmkRozliczeniePozycjaPobierzBindingSource.Current).Row, false);
-                W.RozliczenieSymbol = frtxtSymbol.Text;
-                W.RozliczenieNazwa = frtxtNazwa.Text;
-                W.KwotaJednostkowa = vrcKwotaJedn;
+                Frm_PozycjaDodaj vrlForm = new Frm_PozycjaDodaj((DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)((DataRowView)zzsrmkRozliczeniePozycjaPobierzBindingSource.Current).Row, false);
+                vrlForm.RozliczenieSymbol = frtxtSymbol.Text;
+                vrlForm.RozliczenieNazwa = frtxtNazwa.Text;
+                vrlForm.KwotaJednostkowa = vrcKwotaJedn;
                 // The line is edited in place through its row, so the balance is recomputed
                 // whatever the dialog result.
-                W.ShowDialog();
+                vrlForm.ShowDialog();
                 PrzeliczBilans();
             }
         }
@@ -601,7 +601,7 @@ namespace renbeRen.Rozliczenia
             }
             else
             {
-                if ((vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length == 0) || ((vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length > 0) && (Cl_Wspolna.Pytanie("Przeliczenie spowoduje utratę obecnego harmonogramu.\nKontynuować?"))))
+                if ((vrcRozliczenie.HarmonogramDT.Select("rh_usun = 0").Length == 0) || Cl_Wspolna.Pytanie("Przeliczenie spowoduje utratę obecnego harmonogramu.\nKontynuować?"))
                 {
                     WyczyscHarmonogram();
                     PrzeliczHarmonogram();
@@ -661,16 +661,16 @@ namespace renbeRen.Rozliczenia
         {
             if (zzsrmkRozliczeniePozycjaPobierzBindingSource.Current != null)
             {
-                DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow W = (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)((DataRowView)zzsrmkRozliczeniePozycjaPobierzBindingSource.Current).Row;
+                DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlWiersz = (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow)((DataRowView)zzsrmkRozliczeniePozycjaPobierzBindingSource.Current).Row;
                 // Lines already saved, with a positive id, are only flagged so saving can delete
                 // them in storage; unsaved lines are dropped from the table.
-                if (W.rp_id > 0)
+                if (vrlWiersz.rp_id > 0)
                 {
-                    W.rp_Usun = true;
+                    vrlWiersz.rp_Usun = true;
                 }
                 else
                 {
-                    vrcRozliczenie.PozycjeDT.Rows.Remove(W);
+                    vrcRozliczenie.PozycjeDT.Rows.Remove(vrlWiersz);
                 }
                 PrzeliczBilans();
             }
