@@ -170,8 +170,8 @@ namespace renbeRen.Rozliczenia {
         private void frintRodzaj_EditValueChanged(object sender, EventArgs e) {
             // Only one of the two fields is editable at a time: value 1 (percentage) unlocks the
             // percentage and locks the amount, value 2 does the reverse.
-            frdecProcent.Properties.ReadOnly = ((int)frintRodzaj.EditValue == 1) ? false : true;
-            frdecKwota.Properties.ReadOnly = (frdecProcent.Properties.ReadOnly == false) ? true : false;
+            frdecProcent.Properties.ReadOnly = (int)frintRodzaj.EditValue != 1;
+            frdecKwota.Properties.ReadOnly = !frdecProcent.Properties.ReadOnly;
         }
 
         private void frdecProcent_EditValueChanged(object sender, EventArgs e) {
