@@ -59,35 +59,35 @@ namespace renbeRen.Sfera
                     vrlDek.VatPowiazanieTyp = DekretPowiazanieVATEnum.dpvNICodzielnie;
 
                     // One journal line per settlement item, in the order the items come back.
-                    foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrcPoz in vrlRozliczenie.PozycjeDT)
+                    foreach (DS_Rozliczenie.zzs_rmk_RozliczeniePozycjaPobierzRow vrlPozycja in vrlRozliczenie.PozycjeDT)
                     {
                         vrlDekPoz = (DkrPozycja)vrlDek.Pozycje.Dodaj(null);
-                        vrlDekPoz.Konto = vrcPoz.ko_Nr;
-                        vrlDekPoz.Tresc = vrcPoz.rp_opis;
+                        vrlDekPoz.Konto = vrlPozycja.ko_Nr;
+                        vrlDekPoz.Tresc = vrlPozycja.rp_opis;
                         // Items of settlement type 1 take a share of this instalment's amount; any
                         // other type posts its own fixed amount every time.
-                        if (vrcPoz.rp_typrozl == 1)
+                        if (vrlPozycja.rp_typrozl == 1)
                         {
-                            if (vrcPoz.rp_typkonta == 2)
+                            if (vrlPozycja.rp_typkonta == 2)
                             {
                                 // For example an instalment of 1200.00 with a credit share of 0.25
                                 // posts 300.00 on the credit side.
-                                vrlDekPoz.PoprawKwote(vrlHarmonogramDT[0].rh_kwota * vrcPoz.rp_procentMa, DekretStronaKontaEnum.skMa);
+                                vrlDekPoz.PoprawKwote(vrlHarmonogramDT[0].rh_kwota * vrlPozycja.rp_procentMa, DekretStronaKontaEnum.skMa);
                             }
                             else
                             {
-                                vrlDekPoz.PoprawKwote(vrlHarmonogramDT[0].rh_kwota * vrcPoz.rp_procentWn, DekretStronaKontaEnum.skWn);
+                                vrlDekPoz.PoprawKwote(vrlHarmonogramDT[0].rh_kwota * vrlPozycja.rp_procentWn, DekretStronaKontaEnum.skWn);
                             }
                         }
                         else
                         {
-                            if (vrcPoz.rp_typkonta == 2)
+                            if (vrlPozycja.rp_typkonta == 2)
                             {
-                                vrlDekPoz.PoprawKwote(vrcPoz.rp_kwotaMa, DekretStronaKontaEnum.skMa);
+                                vrlDekPoz.PoprawKwote(vrlPozycja.rp_kwotaMa, DekretStronaKontaEnum.skMa);
                             }
                             else
                             {
-                                vrlDekPoz.PoprawKwote(vrcPoz.rp_kwotaWn, DekretStronaKontaEnum.skWn);
+                                vrlDekPoz.PoprawKwote(vrlPozycja.rp_kwotaWn, DekretStronaKontaEnum.skWn);
                             }
                         }
                     }
@@ -99,30 +99,29 @@ namespace renbeRen.Sfera
                     // Loaded again from the database so that fields not set here keep their stored
                     // values when it is written back.
                     Cl_Harmonogram vrlHarmonogram = new Cl_Harmonogram(vrpRhId, 0, true);
-                     vrlHarmonogram.UzytkownikID = Cl_Wspolna.vrsUzytkownikId;
-                            vrlHarmonogram.UzytkownikNazwa = Cl_Wspolna.vrsUzytkownikNazwa;
-                            vrlHarmonogram.DokumentID = (int)vrlDek.Identyfikator;
-                            vrlHarmonogram.DokumentNumer = vrlDek.NrPelny;
-                            vrlHarmonogram.DataZaks = vrlDek.DataDekretacji;
-                            vrlHarmonogram.Status = 
-                            HarmonogramStatus.Rozliczone ;
-                             vrlHarmonogram.Zapisz();
-                             return (int)vrlDek.Identyfikator;
-                        }
-                        catch (Exception ae)
-                        {
-                           Cl_SferaKomunikat vrlKomunikat = new Cl_SferaKomunikat();
-                            // When the message carries a hex code, the text from its last "0x"
-                            // onward is looked up for a readable message; otherwise the raw
-                            // message is shown.
-                            if (ae.Message.Contains("0x"))
-                            { Cl_Wspolna.Blad(vrlKomunikat.PobierzKomunikat(ae.Message.Substring(ae.Message.LastIndexOf("0x")).Trim())); }
-                            else
-                            { Cl_Wspolna.Blad(ae.Message); }
-                        }
-                    }
-                return 0;
+                    vrlHarmonogram.UzytkownikID = Cl_Wspolna.vrsUzytkownikId;
+                    vrlHarmonogram.UzytkownikNazwa = Cl_Wspolna.vrsUzytkownikNazwa;
+                    vrlHarmonogram.DokumentID = (int)vrlDek.Identyfikator;
+                    vrlHarmonogram.DokumentNumer = vrlDek.NrPelny;
+                    vrlHarmonogram.DataZaks = vrlDek.DataDekretacji;
+                    vrlHarmonogram.Status = HarmonogramStatus.Rozliczone;
+                    vrlHarmonogram.Zapisz();
+                    return (int)vrlDek.Identyfikator;
+                }
+                catch (Exception ae)
+                {
+                    Cl_SferaKomunikat vrlKomunikat = new Cl_SferaKomunikat();
+                    // When the message carries a hex code, the text from its last "0x"
+                    // onward is looked up for a readable message; otherwise the raw
+                    // message is shown.
+                    if (ae.Message.Contains("0x"))
+                    { Cl_Wspolna.Blad(vrlKomunikat.PobierzKomunikat(ae.Message.Substring(ae.Message.LastIndexOf("0x")).Trim())); }
+                    else
+                    { Cl_Wspolna.Blad(ae.Message); }
+                }
             }
+            return 0;
+        }
 
         /// <summary>
         /// After confirmation, clears the settlement data on every instalment whose settlement is
@@ -139,9 +138,9 @@ namespace renbeRen.Sfera
 
                 // Rows are filtered in memory by the settlement status, so other statuses returned
                 // by the query are left untouched.
-                foreach (DS_Rozliczenie.zzs_rmk_HarmonogramSynchronizujRow vrcRow in vrlHarmonogramDT.Select("ro_statusid = " + Convert.ToInt32(RozliczenieStatus.Zatwierdzone).ToString() + " or ro_statusid = " + Convert.ToInt32(RozliczenieStatus.Zakończone).ToString()))
+                foreach (DS_Rozliczenie.zzs_rmk_HarmonogramSynchronizujRow vrlWiersz in vrlHarmonogramDT.Select("ro_statusid = " + Convert.ToInt32(RozliczenieStatus.Zatwierdzone).ToString() + " or ro_statusid = " + Convert.ToInt32(RozliczenieStatus.Zakończone).ToString()))
                 {
-                    Cl_Harmonogram vrlHarmonogram = new Cl_Harmonogram(vrcRow.rh_id, true);
+                    Cl_Harmonogram vrlHarmonogram = new Cl_Harmonogram(vrlWiersz.rh_id, true);
                     // The default date is written to the database as NULL, which clears the
                     // settlement date.
                     vrlHarmonogram.DataZaks = new DateTime();
@@ -152,7 +151,7 @@ namespace renbeRen.Sfera
                     vrlHarmonogram.Status = HarmonogramStatus.Nierozliczone;
                     vrlHarmonogram.Zapisz();
 
-                    Cl_Rozliczenie vrlRozliczenie = new Cl_Rozliczenie(vrcRow.rh_ro_id);
+                    Cl_Rozliczenie vrlRozliczenie = new Cl_Rozliczenie(vrlWiersz.rh_ro_id);
                     // A finished settlement goes back to approved because its instalments are now
                     // unsettled again.
                     if (vrlRozliczenie.Status == RozliczenieStatus.Zakończone)
