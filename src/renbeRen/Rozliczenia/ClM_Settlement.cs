@@ -16,13 +16,13 @@ namespace renbeRen.Rozliczenia
         /// </summary>
         public static int GetSettlementId(string vrpSymbol)
         {
-            int vrlStandardId = 0;
+            int vrlRozliczenieId = 0;
             SqlCommand vrlPolecenie = new SqlCommand("zzs_rmk_SettlementIdGet");
             vrlPolecenie.CommandType = System.Data.CommandType.StoredProcedure;
 
-            SqlParameter vrlParamRozId = new SqlParameter("@ro_symbol",System.Data.SqlDbType.VarChar);
-            vrlParamRozId.Direction = System.Data.ParameterDirection.Input;
-            vrlPolecenie.Parameters.Add(vrlParamRozId);
+            SqlParameter vrlParamSymbol = new SqlParameter("@ro_symbol",System.Data.SqlDbType.VarChar);
+            vrlParamSymbol.Direction = System.Data.ParameterDirection.Input;
+            vrlPolecenie.Parameters.Add(vrlParamSymbol);
             
             using (SqlConnection vrlPolaczenie = new SqlConnection(Cl_Wspolna.vrsCiagPolaczenia))
             {
@@ -30,12 +30,12 @@ namespace renbeRen.Rozliczenia
                 {
                     vrlPolecenie.Connection = vrlPolaczenie;
                     vrlPolaczenie.Open();
-                    vrlParamRozId.Value =  vrpSymbol;
+                    vrlParamSymbol.Value =  vrpSymbol;
                     using (SqlDataReader vrlWynik = vrlPolecenie.ExecuteReader())
                     {
                         while (vrlWynik.Read())
                         {
-                            if (vrlWynik["ro_Id"] != System.DBNull.Value) { vrlStandardId = Convert.ToInt32(vrlWynik["ro_Id"]); }
+                            if (vrlWynik["ro_Id"] != System.DBNull.Value) { vrlRozliczenieId = Convert.ToInt32(vrlWynik["ro_Id"]); }
                         }
                         vrlWynik.Close();
                     }
@@ -57,7 +57,7 @@ namespace renbeRen.Rozliczenia
                     }
                 }
             }
-            return vrlStandardId;
+            return vrlRozliczenieId;
         }
 
 

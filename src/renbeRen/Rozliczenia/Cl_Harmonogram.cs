@@ -67,7 +67,7 @@ namespace renbeRen.Rozliczenia
             vrcDataPlan = new DateTime();
             vrcDataZaks = new DateTime();
 
-           vrcUzytkownikID = 0;
+            vrcUzytkownikID = 0;
             vrcUzytkownikNazwa = null;
             vrcDokumentID = 0;
             vrcDokumentNumer = null;
@@ -86,7 +86,7 @@ namespace renbeRen.Rozliczenia
             vrcDataPlan = new DateTime();
             vrcDataZaks = new DateTime();
 
-           vrcUzytkownikID = 0;
+            vrcUzytkownikID = 0;
             vrcUzytkownikNazwa = null;
             vrcDokumentID = 0;
             vrcDokumentNumer = null;
