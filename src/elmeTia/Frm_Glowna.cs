@@ -440,16 +440,16 @@ namespace elmeTia
 
         private void nbiUstawienia_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
-            Frm_Ustawienia gUkladanieTrasy = new Frm_Ustawienia();
-            gUkladanieTrasy.ShowDialog();
+            Frm_Ustawienia gUstawienia = new Frm_Ustawienia();
+            gUstawienia.ShowDialog();
         }
 
         private void ZaladujRozliczenia()
         {
-            UC_Rozliczenie gUC_Obiekt = new UC_Rozliczenie();
+            UC_Rozliczenie gUC_Rozliczenie = new UC_Rozliczenie();
             // History is off for these views, so each one replaces the displayed control without
             // keeping it in vrcListaObiektow.
-            PanelDodajObiekt(gUC_Obiekt, false);
+            PanelDodajObiekt(gUC_Rozliczenie, false);
         }
 
         private void ZaladujHarmonogram()
