@@ -139,7 +139,7 @@ namespace RMK.Tests
         }
 
         [Fact]
-        public void WyslijAsynchronicznie_KonczySieZdarzeniemUpComleted()
+        public void WyslijAsynchronicznie_KonczySieZdarzeniemUpCompleted()
         {
             var vrlKlient = Klient();
             string vrlZrodlo = Lokalny("wyslij.bin");
@@ -148,9 +148,9 @@ namespace RMK.Tests
             UploadFileCompletedEventArgs vrlWynik = null;
             using (var vrlGotowe = new ManualResetEvent(false))
             {
-                vrlKlient.UpComleted += (s, e) => { vrlWynik = e; vrlGotowe.Set(); };
+                vrlKlient.UpCompleted += (s, e) => { vrlWynik = e; vrlGotowe.Set(); };
                 vrlKlient.WyslijAsynchronicznie(vrlZrodlo);
-                Assert.True(vrlGotowe.WaitOne(TimeSpan.FromSeconds(20)), "brak zdarzenia UpComleted");
+                Assert.True(vrlGotowe.WaitOne(TimeSpan.FromSeconds(20)), "brak zdarzenia UpCompleted");
             }
             Assert.Null(vrlWynik.Error);
             Assert.Equal(vrlBajty, File.ReadAllBytes(Path.Combine(vrcSerwer.Katalog, "wyslij.bin")));

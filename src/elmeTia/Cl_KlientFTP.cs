@@ -4,7 +4,6 @@ using System.Net;
 using System.ComponentModel;
 using System.IO;
 using System.Collections;
-using System.Net.Cache;
 
 namespace elmeTia
 {
@@ -429,12 +428,10 @@ namespace elmeTia
         {
             try
             {
-                RequestCachePolicy klucz = new RequestCachePolicy(RequestCacheLevel.Reload);
-
                 WebClient klient = new WebClient();
                 FileInfo f = new FileInfo(nazwaPliku);
-                Uri plik = new Uri((BiezacaSciezka + "/"
-                    + f.Name).ToString());
+                Uri plik = new Uri(BiezacaSciezka + "/"
+                    + f.Name);
                 klient.Credentials = new
                     NetworkCredential(username, haslo);
 
@@ -532,7 +529,7 @@ namespace elmeTia
         /// <summary>
         /// Zdarzenie informujące o zakończeniu wysyłania pliku.
         /// </summary>
-        public event UpCompletedEventHandler UpComleted;
+        public event UpCompletedEventHandler UpCompleted;
 
         /// <summary>
         /// Deklaracja metod delegowanych,wywołujących zdarzenie
@@ -542,9 +539,9 @@ namespace elmeTia
         /// <param name="e">Zdarzenie wywołujące statystykę</param>
         protected virtual void OnUpCompleted(object sender, UploadFileCompletedEventArgs e)
         {
-            if (UpComleted != null)
+            if (UpCompleted != null)
             {
-                UpComleted(sender, e);
+                UpCompleted(sender, e);
             }
 
         }
